@@ -1,0 +1,239 @@
+using RvtPDF_Checker;
+using RvtPDF_Settings;
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+
+namespace UserInterface
+{
+    public partial class ProductSettingsDialog : Form
+    {
+        #region Methods
+        /// <summary>
+        /// Copies each saved user setting into the matching active setting, one per line. A setting
+        /// added to one side needs a line here as well.
+        /// </summary>
+        private void InitializeComponent2()
+        {
+            SetCommonAccuracy(GetCommonSettings(), GetAccuracySetting(GetUserSettings()));
+            SetCommonNormals(GetCommonSettings(), GetNormalsSetting(GetUserSettings()));
+            SetCommonDontShowAtConvert(GetCommonSettings(), GetDontShowAtConvertSetting(GetUserSettings()));
+            SetCommonYZFlip(GetCommonSettings(), GetYZFlipSetting(GetUserSettings()));
+            SetCommonExportSelecterEntities(GetCommonSettings(), GetExportSelecterEntities(GetUserSettings()));
+            SetCommonSkipHiddenEntities(GetCommonSettings(), GetSkipHiddenSetting(GetUserSettings()));
+            SetCommonUnit(GetCommonSettings(), GetUnitSetting(GetUserSettings()));
+            SetCommonSectionBox(GetCommonSettings(), GetSectionBoxSetting(GetUserSettings()));
+            SetCommonDetailing(GetCommonSettings(), GetDetailingSetting(GetUserSettings()));
+            SetCommonSteadyConversionFlow(GetCommonSettings(), GetSteadyConversionFlowSetting(GetUserSettings()));
+            SetCommonTexture(GetCommonSettings(), GetTextureSetting(GetUserSettings()));
+            SetCommonPdfRenderType(GetCommonSettings(), GetPdfRenderTypeSetting(GetUserSettings()));
+            SetCommonLod(GetCommonSettings(), GetLodSetting(GetUserSettings()));
+            SetCommonPdfLightType(GetCommonSettings(), GetPdfLightTypeSetting(GetUserSettings()));
+            SetCommonInclude2dViews(GetCommonSettings(), GetInclude2dViewsSetting(GetUserSettings()));
+            SetCommonPdfBgColor(GetCommonSettings(), GetPdfBackgroundColorSetting(GetUserSettings()));
+            SetCommonPdf2DViewQuality(GetCommonSettings(), GetPdf2DViewQualitySetting(GetUserSettings()));
+            SetCommonPropertyToPdf(GetCommonSettings(), GetPropertyToPdfSetting(GetUserSettings()));
+            SetCommonPropCsvExport(GetCommonSettings(), GetPropCsvExportSetting(GetUserSettings()));
+            SetCommonSeparateObjs(GetCommonSettings(), GetSeparateObjsSetting(GetUserSettings()));
+            SetCommonSeparateObjChunkSize(GetCommonSettings(), GetSeparateObjChunkSizeSetting(GetUserSettings()));
+            SetCommonObjScaleFactor(GetCommonSettings(), GetObjScaleFactorSetting(GetUserSettings()));
+            SetCommonIsGuidAsGroupName(GetCommonSettings(), GetGuidAsGroupNameSetting(GetUserSettings()));
+        }
+
+        private void OnZoomTrackBarScroll(object o, EventArgs s)
+        {
+            UpdatePreviewImage(speedTrack.Value);
+        }
+
+        /// <summary>
+        /// Maps a slider value to one of five preview images by exact value, not by range. Each
+        /// branch returns so the default is set only when no list matched.
+        /// </summary>
+        private void UpdatePreviewImage(int pageMarginIn)
+        {
+            if ((pageMarginIn == 1) || (pageMarginIn == 2) || (pageMarginIn == 3))
+            {
+                previewPicture.Image = GetResourceItemNW();
+                return;
+            }
+            if ((pageMarginIn == 4) || (pageMarginIn == 5) || (pageMarginIn == 6))
+            {
+                previewPicture.Image = GetResourceItemFLd();
+                return;
+            }
+            // Only 9, 10 and 12 select this image. Values 7, 8 and 11, anything above 15, and zero
+            // or below all fall through to the default image at the end.
+            if ((pageMarginIn == 9) || (pageMarginIn == 10) || (pageMarginIn == 12))
+            {
+                previewPicture.Image = GetResourceItemDac();
+                return;
+            }
+            if ((pageMarginIn == 13) || (pageMarginIn == 14) || (pageMarginIn == 15))
+            {
+                previewPicture.Image = GetResourceItemT3();
+                return;
+            }
+            previewPicture.Image = GetResourceItemCjt();
+        }
+
+        private void OnSizeTrackBarScroll(object o, EventArgs s)
+        {
+            UpdateSizeLabel(intervalTrack.Value);
+        }
+
+        /// <summary>
+        /// Levels below 3 are pushed back up to 3, on the slider as well as in the text. So the
+        /// label never reports a level under 3, e.g. a value of 1 shows as 3.
+        /// </summary>
+        private void UpdateSizeLabel(int sizeLevel)
+        {
+            string sizeText;
+            if (sizeLevel < 3)
+            {
+                intervalTrack.Value = 3;
+                sizeLevel = 3;
+            }
+            // Level 3 takes the first wording, levels 4 to 6 the second, and 7 or more the third.
+            if (sizeLevel == 3)
+            {
+                sizeText = (string)LookupResource(2770);
+            }
+            else if (sizeLevel <= 6)
+            {
+                sizeText = (string)LookupResource(2736);
+            }
+            else
+            {
+                sizeText = (string)LookupResource(2798);
+            }
+            messageLabel.Text = LookupResource(2828) + sizeLevel.ToString() + LookupResource(2860) + sizeText;
+        }
+
+        /// <summary>
+        /// The site is opened every time the dialog closes. Failures to start the browser are
+        /// ignored so closing is never blocked.
+        /// </summary>
+        private void OnDialogClosing(object sender, CancelEventArgs e)
+        {
+            try { System.Diagnostics.Process.Start("http://www.vendor.example"); }
+            catch { }
+        }
+
+        private void OnLinkLabelClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            try { System.Diagnostics.Process.Start("http://www.vendor.example"); }
+            catch { }
+        }
+
+        private void OnPickColorClick(object sender, EventArgs s)
+        {
+            ColorDialog cd = new ColorDialog();
+            if (cd.ShowDialog() == DialogResult.OK)
+            {
+                colorLabel.BackColor = cd.Color;
+            }
+        }
+
+        /// <summary>
+        /// Matching the text colour to the background hides any text so only the swatch shows.
+        /// </summary>
+        private void OnColorLabelRefresh(object sender, EventArgs e)
+        {
+            colorLabel.ForeColor = colorLabel.BackColor;
+        }
+
+        private void OnEnableCheckBoxChanged(object sender, EventArgs e)
+        {
+            if (enableCheckBox.Checked == true)
+            {
+                accentCombo.Enabled = true;
+                accentLabel.Enabled = true;
+            }
+            else
+            {
+                accentCombo.Enabled = false;
+                accentLabel.Enabled = false;
+            }
+        }
+
+        /// <summary>
+        /// Lets through control keys such as backspace, digits, and at most one '.' per box. A
+        /// second '.' is rejected while one is already present, even if the new one would replace a
+        /// selection that holds the first.
+        /// </summary>
+        private void OnValueKeyPress(object o, KeyPressEventArgs s)
+        {
+            if (!Char.IsControl(s.KeyChar) && !Char.IsDigit(s.KeyChar) && (s.KeyChar != '.'))
+            {
+                s.Handled = true;
+            }
+            // The cast assumes this handler is only wired to a TextBox. Any other sender gives
+            // null here and throws on .Text.
+            if ((s.KeyChar == '.') && ((o as System.Windows.Forms.TextBox).Text.IndexOf('.') > -1))
+            {
+                s.Handled = true;
+            }
+        }
+
+        private void OnInputCheckBoxChanged(object sender, EventArgs e)
+        {
+            pathText.Enabled = autoLockCheck.Checked;
+        }
+
+        private void OnSaveToDesktopClick(object sender, EventArgs e)
+        {
+            string desktopFile = null;
+            string sourceFile = "";
+            try
+            {
+                // The source file is looked for next to the assembly for one application name, and
+                // one directory higher for any other.
+                if (StringContains(GetApplicationName(CreateLicense()), LookupResource(3006)))
+                {
+                    sourceFile = (string)CombinePath(GetDirectoryName(GetAssemblyLocation(GetExecutingAssembly())), LookupResource(3022));
+                }
+                else
+                {
+                    sourceFile = (string)CombinePath(GetDirectoryName(GetParentDirectory(GetAssemblyLocation(GetExecutingAssembly()))), LookupResource(3022));
+                }
+                // The resource text is appended directly to the desktop path, so it has to supply
+                // its own leading separator.
+                desktopFile = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + LookupResource(3066);
+                // Overwrite is true, so an earlier copy on the desktop is replaced without asking.
+                File.Copy(sourceFile, desktopFile, true);
+                MessageBox.Show(LookupResource(3096) + desktopFile, (string)LookupResource(3184));
+            }
+            catch
+            {
+                ReportApplicationName(GetApplicationName(CreateLicense()));
+                MessageBox.Show(LookupResource(3220) + sourceFile, (string)LookupResource(3362));
+            }
+        }
+
+        /// <summary>
+        /// Any text that does not parse as a double, including an empty box, yields a scale of 1.
+        /// TryParse uses the current culture, so "1.5" may not parse where ',' is the decimal mark.
+        /// </summary>
+        private double ParseScale(string scaleText)
+        {
+            double scale = 1d;
+            if (double.TryParse(scaleText, out scale))
+            {
+                return scale;
+            }
+            return 1d;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+        #endregion
+    }
+}

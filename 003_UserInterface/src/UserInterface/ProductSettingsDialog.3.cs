@@ -1,0 +1,22 @@
+using System.Windows.Forms;
+
+namespace UserInterface
+{
+    public partial class ProductSettingsDialog : Form
+    {
+        #region [Properties]
+        /// <summary>
+        /// Settings the dialog edits; set by the caller, not by the constructor, so null until
+        /// assigned.
+        /// </summary>
+        public Settings.Settings m_prodsettings { get; set; }
+        #endregion
+        #region [Constructors]
+        public ProductSettingsDialog()
+        {
+            // Builds the tabs, controls and buttons of the form.
+            this.InitializeComponent();
+        }
+        #endregion
+    }
+}
