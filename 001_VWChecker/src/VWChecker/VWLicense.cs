@@ -18,7 +18,7 @@ namespace VWChecker
 {
     public class VWLicense
     {
-        public enum licenseType { Unknown = 0, Trial = 1, Full = 2, Batch = 3, Limited = 4 }
+        public enum licenseType { Unknown = 0, Trial = 1, Full = 2, Batch = 3, Limited = 4, Starter = 5 }
         private int trialDays = 15;
         private int numberOfDays;
         private licenseType ltype;
@@ -338,6 +338,7 @@ namespace VWChecker
                         DateTime today = DateTime.Now;
                         string value = today.ToString() + ("$") + trialDays;
                         val.cVAD6XIcU(key, VMStringCipher.Encrypt(value, ("$")));
+                        numberOfDays = trialDays;
                         ltype = licenseType.Trial;
                         return true;
                     }
