@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using UserInterface;
+using Help = UserInterface.Help;
 
 namespace Startup
 {

@@ -28,7 +28,7 @@ namespace UserInterface
 			// Runs before any control is built, so whatever it prepares is in place before
 			// InitializeComponent reads resource strings.
 			Bootstrapper.WarmUp();
-			PartialFileSaved.InitializeBase(this);
+			ProductSettingsDialog.PrepareForm(this);
 			this.InitializeComponent();
 		}
 

@@ -1,5 +1,5 @@
-using RvtPDF_Checker;
-using RvtPDF_Settings;
+using VWChecker;
+using ProductSettings;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -55,27 +55,27 @@ namespace UserInterface
         {
             if ((pageMarginIn == 1) || (pageMarginIn == 2) || (pageMarginIn == 3))
             {
-                previewPicture.Image = GetResourceItemNW();
+                SetPictureBoxImage(previewPicture, GetResourceItemNW());
                 return;
             }
             if ((pageMarginIn == 4) || (pageMarginIn == 5) || (pageMarginIn == 6))
             {
-                previewPicture.Image = GetResourceItemFLd();
+                SetPictureBoxImage(previewPicture, GetResourceItemFLd());
                 return;
             }
             // Only 9, 10 and 12 select this image. Values 7, 8 and 11, anything above 15, and zero
             // or below all fall through to the default image at the end.
             if ((pageMarginIn == 9) || (pageMarginIn == 10) || (pageMarginIn == 12))
             {
-                previewPicture.Image = GetResourceItemDac();
+                SetPictureBoxImage(previewPicture, GetResourceItemDac());
                 return;
             }
             if ((pageMarginIn == 13) || (pageMarginIn == 14) || (pageMarginIn == 15))
             {
-                previewPicture.Image = GetResourceItemT3();
+                SetPictureBoxImage(previewPicture, GetResourceItemT3());
                 return;
             }
-            previewPicture.Image = GetResourceItemCjt();
+            SetPictureBoxImage(previewPicture, GetResourceItemCjt());
         }
 
         private void OnSizeTrackBarScroll(object o, EventArgs s)
@@ -196,7 +196,7 @@ namespace UserInterface
                 }
                 else
                 {
-                    sourceFile = (string)CombinePath(GetDirectoryName(GetParentDirectory(GetAssemblyLocation(GetExecutingAssembly()))), LookupResource(3022));
+                    sourceFile = (string)CombinePath(GetDirectoryName(GetParentDirectory(GetAssemblyLocation(GetExecutingAssembly())).ToString()), LookupResource(3022));
                 }
                 // The resource text is appended directly to the desktop path, so it has to supply
                 // its own leading separator.

@@ -9,14 +9,7 @@ namespace UserInterface
         /// Settings the dialog edits; set by the caller, not by the constructor, so null until
         /// assigned.
         /// </summary>
-        public Settings.Settings m_prodsettings { get; set; }
-        #endregion
-        #region [Constructors]
-        public ProductSettingsDialog()
-        {
-            // Builds the tabs, controls and buttons of the form.
-            this.InitializeComponent();
-        }
+        public Properties.Settings m_prodsettings { get; set; }
         #endregion
     }
 }

@@ -499,5 +499,32 @@ namespace UserInterface
         {
             ((Control)control).PerformLayout();
         }
+    
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object LookupResource(int index)
+        {
+            return iYtjGO9ejOVifA9VOL.ResourceLookup.o694R2GRVR(index);
+        }
+
+        internal static object CombinePath(object folder, object file)
+        {
+            return Path.Combine((string)folder, (string)file);
+        }
+
+        /// <summary>
+        /// Notes the application in the licence log when copying the guide fails.
+        /// </summary>
+        internal static void ReportApplicationName(object applicationName)
+        {
+            VWChecker.VWLicense.logStringBuilder.AppendLine((string)applicationName);
+        }
+
+        /// <summary>
+        /// The hook every form runs before InitializeComponent; no control exists yet, and there is
+        /// nothing to prepare.
+        /// </summary>
+        internal static void PrepareForm(Form form)
+        {
+        }
     }
 }
