@@ -26,7 +26,7 @@ namespace Tests
         {
             Registry.CurrentUser.DeleteSubKeyTree(@"Software\VWChecker", false);
             bool passed = false;
-            var boxes = MessageBoxes.Answer(DialogResult.No, () => passed = license.checkProductLicense());
+            var boxes = Ui.AnswerMessageBoxes(DialogResult.No, () => passed = license.checkProductLicense());
             Assert.True(passed);
             Assert.Empty(boxes);
             Assert.Equal(VWLicense.licenseType.Trial, license.LicenseType);
@@ -39,18 +39,18 @@ namespace Tests
         {
             StartTrialDaysAgo(5);
             bool passed = false;
-            Assert.Empty(MessageBoxes.Answer(DialogResult.No, () => passed = license.checkProductLicense()));
+            Assert.Empty(Ui.AnswerMessageBoxes(DialogResult.No, () => passed = license.checkProductLicense()));
             Assert.True(passed);
             Assert.Equal(10, license.No_of_days_left);
 
             StartTrialDaysAgo(12);
-            var boxes = MessageBoxes.Answer(DialogResult.No, () => passed = license.checkProductLicense());
+            var boxes = Ui.AnswerMessageBoxes(DialogResult.No, () => passed = license.checkProductLicense());
             Assert.True(passed);
             Assert.Equal(3, license.No_of_days_left);
             Assert.Equal(new[] { "#2136 | License error", "#3202 | Do you want to purchase this product?." }, boxes);
 
             StartTrialDaysAgo(15);
-            boxes = MessageBoxes.Answer(DialogResult.No, () => passed = license.checkProductLicense());
+            boxes = Ui.AnswerMessageBoxes(DialogResult.No, () => passed = license.checkProductLicense());
             Assert.False(passed);
             Assert.Equal(0, license.No_of_days_left);
             Assert.Equal(new[] { "Sorry, Trial period for VW Checker has expired | License error", "#3202 | Do you want to purchase this product?." }, boxes);
@@ -68,9 +68,9 @@ namespace Tests
         public void ShowValueGivesOneForOkAndTwoOtherwise()
         {
             int value = 0;
-            Assert.Equal(new[] { "Do you want to continue? | Do you want to continue?" }, MessageBoxes.Answer(DialogResult.OK, () => ManagedClass.ShowValue(ref value)));
+            Assert.Equal(new[] { "Do you want to continue? | Do you want to continue?" }, Ui.AnswerMessageBoxes(DialogResult.OK, () => ManagedClass.ShowValue(ref value)));
             Assert.Equal(1, value);
-            MessageBoxes.Answer(DialogResult.Cancel, () => ManagedClass.ShowValue(ref value));
+            Ui.AnswerMessageBoxes(DialogResult.Cancel, () => ManagedClass.ShowValue(ref value));
             Assert.Equal(2, value);
         }
 

@@ -1,0 +1,266 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using ProductSettings;
+using UserInterface;
+using UserInterface.Properties;
+using VWChecker;
+using Xunit;
+
+namespace Tests
+{
+    public class SettingsDialogTests
+    {
+        static readonly Settings settings = Settings.Default;
+
+        static ProductSettingsDialog Open()
+        {
+            var dialog = new ProductSettingsDialog();
+            dialog.Show();
+            return dialog;
+        }
+
+        static T C<T>(ProductSettingsDialog dialog, string name) => Ui.Field<T>(dialog, name);
+
+        static void SaveOtherThanDefaults()
+        {
+            settings.Accuracy = 7; settings.Normals = false; settings.CheckBoxDontShowAtConvert = true; settings.Unit = "mm";
+            settings.LOD = 13; settings.PDFRenderType = "Wireframe"; settings.PdfLightType = "Sun Light"; settings.Texture = false;
+            settings.PdfBackGroundColor = Color.Red; settings.Include2dViews = true; settings.OBJScaleFactor = 2.5;
+            settings.SeparateOBJs = true; settings.SeparateObjChunkSize = 100;
+            settings.Save();
+        }
+
+        [Fact]
+        public void OpensWithTheSavedSettingsInItsControls()
+        {
+            SaveOtherThanDefaults();
+            settings.Reload();
+            using (var d = Open())
+            {
+                Assert.Equal(7, C<TrackBar>(d, "intervalTrack").Value);
+                Assert.True(C<RadioButton>(d, "modeFirstRadio").Checked);
+                Assert.False(C<RadioButton>(d, "modeSecondRadio").Checked);
+                Assert.True(C<CheckBox>(d, "enableSoundCheck").Checked);
+                Assert.False(C<CheckBox>(d, "timeoutCheck").Checked);
+                Assert.Equal("mm", C<ComboBox>(d, "languageCombo").Text);
+                Assert.Equal("Wireframe", C<ComboBox>(d, "encodingCombo").Text);
+                Assert.Equal("Sun Light", C<ComboBox>(d, "profileCombo").Text);
+                Assert.Equal(13, C<TrackBar>(d, "speedTrack").Value);
+                Assert.Equal(5, C<PictureBox>(d, "previewPicture").Image.Width);
+                Assert.Equal(Color.Red.ToArgb(), C<Label>(d, "colorLabel").BackColor.ToArgb());
+                Assert.True(C<CheckBox>(d, "enableCheckBox").Checked);
+                Assert.Equal(2.5.ToString(), C<TextBox>(d, "notesText").Text);
+                Assert.True(C<CheckBox>(d, "autoLockCheck").Checked);
+                Assert.Equal("100", C<TextBox>(d, "pathText").Text);
+                Assert.Equal("#28287#2860#2798", C<Label>(d, "messageLabel").Text);
+                d.Close();
+            }
+        }
+
+        [Fact]
+        public void OkStoresEveryControlAndCopiesItIntoTheCommonSettings()
+        {
+            settings.Reset();
+            using (var d = Open())
+            {
+                C<TrackBar>(d, "intervalTrack").Value = 5;
+                C<RadioButton>(d, "modeFirstRadio").Checked = true;
+                C<CheckBox>(d, "enableSoundCheck").Checked = true;
+                C<CheckBox>(d, "autoSaveCheck").Checked = true;
+                C<ComboBox>(d, "languageCombo").Text = "cm";
+                C<CheckBox>(d, "fullScreenCheck").Checked = true;
+                C<CheckBox>(d, "shortcutCheck").Checked = true;
+                C<TrackBar>(d, "opacityTrack").Value = 3;
+                C<CheckBox>(d, "showHintsCheck").Checked = true;
+                C<CheckBox>(d, "timeoutCheck").Checked = false;
+                C<ComboBox>(d, "encodingCombo").Text = "Transparent";
+                C<TrackBar>(d, "speedTrack").Value = 2;
+                C<ComboBox>(d, "profileCombo").Text = "Dark Light";
+                C<CheckBox>(d, "enableCheckBox").Checked = true;
+                C<Label>(d, "colorLabel").BackColor = Color.Blue;
+                C<ComboBox>(d, "accentCombo").Text = "High";
+                C<CheckBox>(d, "themeCheck").Checked = true;
+                C<CheckBox>(d, "soundCheck").Checked = true;
+                C<TextBox>(d, "notesText").Text = "0.5";
+                C<Button>(d, "okButton").PerformClick();
+                Assert.Equal(DialogResult.OK, d.DialogResult);
+            }
+            settings.Reload();
+            Assert.Equal(new object[] { 5, false, true, true, "cm", true, true, 3, true, false, "Transparent", 2, "Dark Light", true, Color.Blue.ToArgb(), "High", true, true, 0.5 },
+                new object[] { settings.Accuracy, settings.Normals, settings.CheckBoxDontShowAtConvert, settings.y_z_flip, settings.Unit, settings.SectionBox,
+                    settings.skipHidden, settings.Detailing, settings.StadyConversionFlow, settings.Texture, settings.PDFRenderType, settings.LOD,
+                    settings.PdfLightType, settings.Include2dViews, settings.PdfBackGroundColor.ToArgb(), settings.Pdf2DViewQuality,
+                    settings.PropertyToPDF, settings.PropCSVExport, settings.OBJScaleFactor });
+            CommonSettings common = CommonSettings.getSettings;
+            Assert.Equal(new object[] { 5, false, true, true, "cm", true, true, 3, true, false, "Transparent", 2, "Dark Light", true, Color.Blue.ToArgb(), "High", true, true, 0.5 },
+                new object[] { common.Accuracy, common.Normals, common.CheckBoxDontShowAtConvert, common.Y_Z_Flip, common.Unit, common.SectionBox,
+                    common.SkipHiddenEntities, common.Detailing, common.StadyConversionFlow, common.Texture, common.PdfRenderType, common.lod,
+                    common.PdfLightType, common.Include2dViews, common.PdfBgColor.ToArgb(), common.Pdf2DViewQuality,
+                    common.PropertyToPDF, common.PropCSVExport, common.ObjScaleFactor });
+        }
+
+        [Fact]
+        public void CancelStoresNothingAndApplyStores()
+        {
+            settings.Reset();
+            settings.Save();
+            DialogResult result = DialogResult.None;
+            Ui.WhileOpen("ProductSettingsDialog", d =>
+            {
+                C<TrackBar>((ProductSettingsDialog)d, "intervalTrack").Value = 9;
+                C<Button>((ProductSettingsDialog)d, "cancelButton").PerformClick();
+            }, () => result = new ProductSettingsDialog().ShowDialog());
+            Assert.Equal(DialogResult.Cancel, result);
+            settings.Reload();
+            Assert.Equal(4, settings.Accuracy);
+
+            using (var d = Open())
+            {
+                C<TrackBar>(d, "intervalTrack").Value = 9;
+                C<Button>(d, "applyButton").PerformClick();
+                d.Close();
+            }
+            settings.Reload();
+            Assert.Equal(9, settings.Accuracy);
+        }
+
+        [Fact]
+        public void ResetPutsTheDefaultsIntoTheControlsAndStoresNothing()
+        {
+            SaveOtherThanDefaults();
+            using (var d = Open())
+            {
+                C<Button>(d, "resetButton").PerformClick();
+                Assert.Equal(4, C<TrackBar>(d, "intervalTrack").Value);
+                Assert.True(C<RadioButton>(d, "modeSecondRadio").Checked);
+                Assert.False(C<CheckBox>(d, "enableSoundCheck").Checked);
+                Assert.True(C<CheckBox>(d, "timeoutCheck").Checked);
+                Assert.Equal(8, C<TrackBar>(d, "speedTrack").Value);
+                Assert.Equal(25, C<NumericUpDown>(d, "retryCount").Value);
+                Assert.Equal(Color.White.ToArgb(), C<Label>(d, "colorLabel").BackColor.ToArgb());
+                Assert.False(C<CheckBox>(d, "enableCheckBox").Checked);
+                Assert.Equal("#2656", C<ComboBox>(d, "encodingCombo").Text);
+                Assert.Equal("#2730", C<TextBox>(d, "notesText").Text);
+                d.Close();
+            }
+            settings.Reload();
+            Assert.Equal(7, settings.Accuracy);
+            Assert.Equal(13, settings.LOD);
+        }
+
+        [Fact]
+        public void TheSlidersPickTheAccuracyWordingAndThePreviewPicture()
+        {
+            using (var d = Open())
+            {
+                TrackBar accuracy = C<TrackBar>(d, "intervalTrack");
+                Label label = C<Label>(d, "messageLabel");
+                accuracy.Value = 3;
+                Assert.Equal("#28283#2860#2770", label.Text);
+                accuracy.Value = 6;
+                Assert.Equal("#28286#2860#2736", label.Text);
+                accuracy.Value = 7;
+                Assert.Equal("#28287#2860#2798", label.Text);
+                accuracy.Value = 1;
+                Assert.Equal(3, accuracy.Value);
+                Assert.Equal("#28283#2860#2770", label.Text);
+
+                TrackBar lod = C<TrackBar>(d, "speedTrack");
+                PictureBox preview = C<PictureBox>(d, "previewPicture");
+                foreach (var (level, picture) in new[] { (2, 6), (5, 3), (10, 2), (14, 5), (11, 4), (7, 4) })
+                {
+                    lod.Value = level;
+                    Assert.Equal(picture, preview.Image.Width);
+                }
+                d.Close();
+            }
+        }
+
+        [Fact]
+        public void TheChosenBackgroundColourShowsOnTheSwatchAndIsSaved()
+        {
+            using (var d = Open())
+            {
+                Ui.WhileOpen("DialogForm", form =>
+                {
+                    var colorDialog = Ui.Field<ColorDialog>(form, "owner");
+                    colorDialog.Color = Color.FromArgb(10, 20, 30);
+                    Ui.Field<Button>(colorDialog, "okButton").PerformClick();
+                }, () => Ui.Raise(C<Button>(d, "colorButton"), "OnClick", EventArgs.Empty));
+                Label swatch = C<Label>(d, "colorLabel");
+                Assert.Equal(Color.FromArgb(10, 20, 30).ToArgb(), swatch.BackColor.ToArgb());
+                Assert.Equal(swatch.BackColor, swatch.ForeColor);
+                C<Button>(d, "okButton").PerformClick();
+            }
+            settings.Reload();
+            Assert.Equal(Color.FromArgb(10, 20, 30).ToArgb(), settings.PdfBackGroundColor.ToArgb());
+        }
+
+        [Fact]
+        public void ChecksEnableTheirFieldsAndTheScaleBoxTakesDigitsAndOnePoint()
+        {
+            settings.Reset();
+            using (var d = Open())
+            {
+                CheckBox include2d = C<CheckBox>(d, "enableCheckBox");
+                ComboBox quality = C<ComboBox>(d, "accentCombo");
+                Assert.False(quality.Enabled);
+                include2d.Checked = true;
+                Assert.True(quality.Enabled);
+                include2d.Checked = false;
+                Assert.False(quality.Enabled);
+                C<CheckBox>(d, "autoLockCheck").Checked = true;
+                Assert.True(C<TextBox>(d, "pathText").Enabled);
+
+                TextBox scale = C<TextBox>(d, "notesText");
+                scale.Text = "1";
+                Func<char, bool> refused = key =>
+                {
+                    var e = new KeyPressEventArgs(key);
+                    Ui.Raise(scale, "OnKeyPress", e);
+                    return e.Handled;
+                };
+                Assert.False(refused('5'));
+                Assert.False(refused('.'));
+                Assert.False(refused('\b'));
+                Assert.True(refused('a'));
+                scale.Text = "1.5";
+                Assert.True(refused('.'));
+
+                scale.Text = "abc";
+                C<Button>(d, "applyButton").PerformClick();
+                d.Close();
+            }
+            settings.Reload();
+            Assert.Equal(1, settings.OBJScaleFactor);
+        }
+
+        [Fact]
+        public void TheHelpButtonReportsThatTheGuideCannotBeCopied()
+        {
+            VWLicense.License("Revit", "_3DPDF_Converter");
+            using (var d = Open())
+            {
+                var boxes = Ui.AnswerMessageBoxes(DialogResult.OK, () => Ui.Raise(d, "OnHelpButtonClicked", new CancelEventArgs()));
+                string guide = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(typeof(ProductSettingsDialog).Assembly.Location)), "#3022");
+                Assert.Equal(new[] { "#3220" + guide + " | #3362" }, boxes);
+                Assert.False(File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "#3066"));
+                d.Close();
+            }
+        }
+
+        [Fact]
+        public void TheNoticeShowsItsPictureAndMessageAndClosesWithItsButton()
+        {
+            var notice = new PartialFileSaved();
+            notice.Show();
+            Assert.Equal(7, Ui.Field<PictureBox>(notice, "pictureBox").Image.Width);
+            Assert.Equal("#2294", Ui.Field<RichTextBox>(notice, "messageTextBox").Text);
+            Ui.Field<Button>(notice, "closeButton").PerformClick();
+            Assert.True(notice.IsDisposed);
+        }
+    }
+}
