@@ -24,6 +24,15 @@ namespace VPModelContainer
 
         public VMMaterial faceMaterial;
 
+        public VMFace()
+        {
+            this.vertices = new List<Point3D>();
+            this.uvList = new List<VMUVPoint>();
+            this.indices = new List<int>();
+            this.normalIndices = new List<int>();
+            this.normals = new List<Point3D>();
+        }
+
         /// <summary>
         /// Static; the input face is only read, and the result is a new face that takes over its
         /// transformation and material.

@@ -96,39 +96,39 @@ namespace VPModelContainer
             // null colour matches any colour.
             if (obj.m_diffuseColor != null && m_diffuseColor != null)
             {
-                if (obj.m_diffuseColor.Red != m_diffuseColor.Red)
+                if (obj.m_diffuseColor.R != m_diffuseColor.R)
                     return false;
-                if (obj.m_diffuseColor.Green != m_diffuseColor.Green)
+                if (obj.m_diffuseColor.G != m_diffuseColor.G)
                     return false;
-                if (obj.m_diffuseColor.Blue != m_diffuseColor.Blue)
+                if (obj.m_diffuseColor.B != m_diffuseColor.B)
                     return false;
-                if (obj.m_diffuseColor.Alpha != m_diffuseColor.Alpha)
+                if (obj.m_diffuseColor.A != m_diffuseColor.A)
                     return false;
 
             }
             if (obj.m_emissiveColor != null && m_emissiveColor != null)
             {
                 
-                if (obj.m_emissiveColor.Red != m_emissiveColor.Red)
+                if (obj.m_emissiveColor.R != m_emissiveColor.R)
                     return false;
-                if (obj.m_emissiveColor.Green != m_emissiveColor.Green)
+                if (obj.m_emissiveColor.G != m_emissiveColor.G)
                     return false;
-                if (obj.m_emissiveColor.Blue != m_emissiveColor.Blue)
+                if (obj.m_emissiveColor.B != m_emissiveColor.B)
                     return false;
-                if (obj.m_emissiveColor.Alpha != m_emissiveColor.Alpha)
+                if (obj.m_emissiveColor.A != m_emissiveColor.A)
                     return false;
 
             }
             if (obj.m_ambientColor != null && m_ambientColor != null)
             {
                 
-                if (obj.m_ambientColor.Red != m_ambientColor.Red)
+                if (obj.m_ambientColor.R != m_ambientColor.R)
                     return false;
-                if (obj.m_ambientColor.Green != m_ambientColor.Green)
+                if (obj.m_ambientColor.G != m_ambientColor.G)
                     return false;
-                if (obj.m_ambientColor.Blue != m_ambientColor.Blue)
+                if (obj.m_ambientColor.B != m_ambientColor.B)
                     return false;
-                if (obj.m_ambientColor.Alpha != m_ambientColor.Alpha)
+                if (obj.m_ambientColor.A != m_ambientColor.A)
                     return false;
                 
             }

@@ -62,7 +62,23 @@ namespace VPModelContainer
         
         
         private bool haveTexture;
-        
+
+        public VMPart()
+        {
+            this.faceList = new List<VMFace>();
+            this.lineList = new List<VMLine>();
+            this.vmMaterialOffSet = new List<VMMaterialOffSet>();
+            this.faceMaterialList = new List<VMMaterial>();
+            this.materialIndicesForPDF = new List<int>();
+            this.propertyList = new Dictionary<string, string>();
+            // Faces share one material until AddFace finds one that differs.
+            this.isSameMaterial = true;
+        }
+
+        public VMPart(string partName) : this()
+        {
+            this.partName = partName;
+        }
 
         /// <summary>
         /// パーツに面を加えるメソッド
