@@ -138,7 +138,7 @@ namespace PDF_Creator
                 bool flag4 = VWLicense.License().LicenseType == VWLicense.licenseType.Starter;
                 if (flag4)
                 {
-                    XFont font = new XFont("Arial", 10.0, XFontStyle.BoldItalic);
+                    XFont font = new XFont("Arial", 10.0, XFontStyleEx.BoldItalic);
                     // The footer text starts at x 101, just right of the 100-point-wide logo.
                     xGraphics.DrawString("Get unresticted version for more features", font, XBrushes.Black, new XRect(101.0, pdfPage.Height - 30.0, pdfPage.Width, 30.0), XStringFormats.CenterLeft);
                     bool flag5 = pdfDocument.Info.Subject == "RvtPDF Talvonor Building Price Control App for Revit";
@@ -221,7 +221,7 @@ namespace PDF_Creator
                     // Continuing the example, the image is drawn at (10, 12.5) with size 1000x500.
                     xGfx.DrawImage(img, sideMargin / 2.0, titleHeight * 0.25, pdfPage.Width.Point - sideMargin, pdfPage.Height.Point - titleHeight);
                     // The caption font is half the band height, which is 25 points in the example.
-                    XFont titleFont = new XFont("Arial", titleHeight * 0.5, XFontStyle.BoldItalic);
+                    XFont titleFont = new XFont("Arial", titleHeight * 0.5, XFontStyleEx.BoldItalic);
                     // The caption is the file name without its extension. Its box starts at y
                     // 512.5 in the example, inside the band below the image.
                     xGfx.DrawString(Path.GetFileNameWithoutExtension(Path.GetFileName(sPic)), titleFont, XBrushes.Black, new XRect(sideMargin / 2.0, pdfPage.Height.Point - titleHeight + titleHeight * 0.25, pdfPage.Width.Point - sideMargin, titleHeight), XStringFormats.CenterLeft);
