@@ -96,15 +96,19 @@ namespace Tests
         }
 
         [Fact]
-        public void WithTwoDViewsOnTheViewPagesPathRunsAndThePdfIsWritten()
+        public void WithTwoDViewsOnEachMatchingImageGetsAPageWithItsCaption()
         {
             CommonSettings.getSettings.Include2dViews = true;
             string views = Directory.CreateDirectory(Path.Combine(folder, "views")).FullName;
-            File.WriteAllBytes(Path.Combine(views, "Level 1.png"), Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAIAAACQd1PeAAAADElEQVR4nGP4//8/AAX+Av4N70a4AAAAAElFTkSuQmCC"));
+            // The view pattern is a hidden string: under the stand-in only a file named "#1670" matches.
+            File.WriteAllBytes(Path.Combine(views, "#1670"), Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAIAAACQd1PeAAAADElEQVR4nGP4//8/AAX+Av4N70a4AAAAAElFTkSuQmCC"));
             string pdf = Path.Combine(folder, "with-views.pdf");
             Assert.True(CreatePdf(pdf, Prc("with-views"), views, out List<string> boxes));
             Assert.Empty(boxes);
-            Assert.Equal(1, PdfReader.Open(pdf, PdfDocumentOpenMode.Import).PageCount);
+            PdfDocument document = PdfReader.Open(pdf, PdfDocumentOpenMode.Import);
+            Assert.Equal(2, document.PageCount);
+            string text = string.Concat(document.Pages[1].Contents.Elements.Cast<PdfReference>().Select(r => Encoding.ASCII.GetString(((PdfDictionary)r.Value).Stream.UnfilteredValue)));
+            Assert.Contains("(#1670)Tj", text.Replace(" ", ""));
         }
     }
 }

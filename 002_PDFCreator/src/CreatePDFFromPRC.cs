@@ -23,6 +23,12 @@ namespace PDF_Creator
 {
     public class CreatePDFFromPRC
     {
+        // PDFsharp's core build finds no system fonts under Mono: its failsafe resolver stands in.
+        static CreatePDFFromPRC()
+        {
+            PdfSharp.Fonts.GlobalFontSettings.FallbackFontResolver = new PdfSharp.Snippets.Font.FailsafeFontResolver();
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Boolean createPDF(String PdfFilePath, String PRCFilePathWithoutExtention, List<BaseCamera> cameraList, String viewImagePaths)
         {
