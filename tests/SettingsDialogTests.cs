@@ -61,6 +61,21 @@ namespace Tests
         }
 
         [Fact]
+        public void ANewProcessStartsWithTheStoredSettingsInForce()
+        {
+            SaveOtherThanDefaults();
+            // A new application domain stands for a new start of the program (under the same name, so
+            // Mono's settings provider finds the same stored user settings).
+            AppDomain start = AppDomain.CreateDomain(AppDomain.CurrentDomain.FriendlyName, null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                start.DoCallBack(() => AppDomain.CurrentDomain.SetData("in force", CommonSettings.getSettings.CheckBoxDontShowAtConvert + " " + CommonSettings.getSettings.PdfRenderType));
+                Assert.Equal("True Wireframe", start.GetData("in force"));
+            }
+            finally { AppDomain.Unload(start); }
+        }
+
+        [Fact]
         public void OkStoresEveryControlAndCopiesItIntoTheCommonSettings()
         {
             settings.Reset();

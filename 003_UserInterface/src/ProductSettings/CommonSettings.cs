@@ -3,12 +3,18 @@ using System.Drawing;
 namespace ProductSettings
 {
     /// <summary>
-    /// The settings in force for a conversion: one shared instance, filled from the user settings
-    /// when the settings dialog saves, read by the PDF writer and the mesh model.
+    /// The settings in force for a conversion: one shared instance, filled from the stored user
+    /// settings when it is first used in a process and again when the settings dialog saves, read
+    /// by the PDF writer and the mesh model.
     /// </summary>
     public class CommonSettings
     {
         public static CommonSettings getSettings { get; } = new CommonSettings();
+
+        static CommonSettings()
+        {
+            UserInterface.ProductSettingsDialog.InitializeComponent2();
+        }
 
         public int Accuracy { get; set; }
         public bool Normals { get; set; }

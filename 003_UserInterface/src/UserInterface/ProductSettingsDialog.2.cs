@@ -15,7 +15,7 @@ namespace UserInterface
         /// Copies each saved user setting into the matching active setting, one per line. A setting
         /// added to one side needs a line here as well.
         /// </summary>
-        private void InitializeComponent2()
+        internal static void InitializeComponent2()
         {
             SetCommonAccuracy(GetCommonSettings(), GetAccuracySetting(GetUserSettings()));
             SetCommonNormals(GetCommonSettings(), GetNormalsSetting(GetUserSettings()));
