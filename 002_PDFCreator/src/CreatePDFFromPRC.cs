@@ -164,14 +164,16 @@ namespace PDF_Creator
                         PdfRectangle pdfRectangle3 = new PdfRectangle(new XRect(352.0, 0.0, pdfPage.Width - 352.0, 30.0));
                         pdfPage.AddWebLink(pdfRectangle3, StringLookup.M1tJc6U8B(1260));
                     }
-                    Bitmap bitmap = Resources.GetLogoBitmap();
-                    Stream stream = new MemoryStream();
+                    using Bitmap bitmap = Resources.GetLogoBitmap();
+                    using Stream stream = new MemoryStream();
                     // The bitmap goes through an in-memory JPEG because XImage is loaded from a
-                    // stream here.
+                    // stream here; the stream is read from its start.
                     bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    stream.Position = 0;
                     XImage image = XImage.FromStream(stream);
                     xGraphics.DrawImage(image, 0.0, pdfPage.Height - 30.0, 100.0, 30.0);
-                    PdfRectangle pdfRectangle2 = new PdfRectangle(new XRect(0.0, pdfPage.Height - 30.0, 100.0, 30.0));
+                    // In PDF space, like the links above: the bottom strip under the logo.
+                    PdfRectangle pdfRectangle2 = new PdfRectangle(new XRect(0.0, 0.0, 100.0, 30.0));
                     pdfPage.AddWebLink(pdfRectangle2, "https://voilawebapp.example/apps/");
                 }
                 // 2D pages are added only when the setting is on and a folder is given.
@@ -212,9 +214,10 @@ namespace PDF_Creator
                 // after it.
                 try
                 {
+                    // The image is loaded before its page is added, so an unreadable file adds no page.
+                    using XImage img = XImage.FromFile(sPic);
                     PdfPage pdfPage = document.AddPage();
                     XGraphics xGfx = XGraphics.FromPdfPage(pdfPage);
-                    XImage img = XImage.FromFile(sPic);
                     double imgWidth = 1.0 * img.PointWidth;
                     double imgHeight = 1.0 * img.PointHeight;
                     // For example, a 1000x500-point image gives a 20-point side margin, a 50-point
