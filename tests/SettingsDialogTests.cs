@@ -100,21 +100,24 @@ namespace Tests
                 C<CheckBox>(d, "themeCheck").Checked = true;
                 C<CheckBox>(d, "soundCheck").Checked = true;
                 C<TextBox>(d, "notesText").Text = "0.5";
+                C<CheckBox>(d, "autoLockCheck").Checked = true;
+                C<CheckBox>(d, "speedCheck").Checked = true;
+                C<TextBox>(d, "pathText").Text = "50";
                 C<Button>(d, "okButton").PerformClick();
                 Assert.Equal(DialogResult.OK, d.DialogResult);
             }
             settings.Reload();
-            Assert.Equal(new object[] { 5, false, true, true, "cm", true, true, 3, true, false, "Transparent", 2, "Dark Light", true, Color.Blue.ToArgb(), "High", true, true, 0.5 },
+            Assert.Equal(new object[] { 5, false, true, true, "cm", true, true, 3, true, false, "Transparent", 2, "Dark Light", true, Color.Blue.ToArgb(), "High", true, true, 0.5, true, true, 50.0 },
                 new object[] { settings.Accuracy, settings.Normals, settings.CheckBoxDontShowAtConvert, settings.y_z_flip, settings.Unit, settings.SectionBox,
                     settings.skipHidden, settings.Detailing, settings.StadyConversionFlow, settings.Texture, settings.PDFRenderType, settings.LOD,
                     settings.PdfLightType, settings.Include2dViews, settings.PdfBackGroundColor.ToArgb(), settings.Pdf2DViewQuality,
-                    settings.PropertyToPDF, settings.PropCSVExport, settings.OBJScaleFactor });
+                    settings.PropertyToPDF, settings.PropCSVExport, settings.OBJScaleFactor, settings.SeparateOBJs, settings.isGuidAsGroupName, settings.SeparateObjChunkSize });
             CommonSettings common = CommonSettings.getSettings;
-            Assert.Equal(new object[] { 5, false, true, true, "cm", true, true, 3, true, false, "Transparent", 2, "Dark Light", true, Color.Blue.ToArgb(), "High", true, true, 0.5 },
+            Assert.Equal(new object[] { 5, false, true, true, "cm", true, true, 3, true, false, "Transparent", 2, "Dark Light", true, Color.Blue.ToArgb(), "High", true, true, 0.5, true, true, 50.0 },
                 new object[] { common.Accuracy, common.Normals, common.CheckBoxDontShowAtConvert, common.Y_Z_Flip, common.Unit, common.SectionBox,
                     common.SkipHiddenEntities, common.Detailing, common.StadyConversionFlow, common.Texture, common.PdfRenderType, common.lod,
                     common.PdfLightType, common.Include2dViews, common.PdfBgColor.ToArgb(), common.Pdf2DViewQuality,
-                    common.PropertyToPDF, common.PropCSVExport, common.ObjScaleFactor });
+                    common.PropertyToPDF, common.PropCSVExport, common.ObjScaleFactor, common.SeparateOBJs, common.IsGuidAsGroupName, common.SeparateObjChunkSize });
         }
 
         [Fact]
@@ -185,7 +188,7 @@ namespace Tests
 
                 TrackBar lod = C<TrackBar>(d, "speedTrack");
                 PictureBox preview = C<PictureBox>(d, "previewPicture");
-                foreach (var (level, picture) in new[] { (2, 6), (5, 3), (10, 2), (14, 5), (11, 4), (7, 4) })
+                foreach (var (level, picture) in new[] { (2, 6), (5, 3), (7, 2), (14, 5), (10, 4) })
                 {
                     lod.Value = level;
                     Assert.Equal(picture, preview.Image.Width);

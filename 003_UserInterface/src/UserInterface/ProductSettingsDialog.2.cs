@@ -63,9 +63,9 @@ namespace UserInterface
                 SetPictureBoxImage(previewPicture, GetResourceItemFLd());
                 return;
             }
-            // Only 9, 10 and 12 select this image. Values 7, 8 and 11, anything above 15, and zero
-            // or below all fall through to the default image at the end.
-            if ((pageMarginIn == 9) || (pageMarginIn == 10) || (pageMarginIn == 12))
+            // 7, 8 and 9 select this image. Values 10, 11 and 12, anything above 15, and zero or
+            // below all fall through to the default image at the end.
+            if ((pageMarginIn == 7) || (pageMarginIn == 8) || (pageMarginIn == 9))
             {
                 SetPictureBoxImage(previewPicture, GetResourceItemDac());
                 return;

@@ -164,6 +164,18 @@ namespace UserInterface {
             ( (Settings)settings ).OBJScaleFactor = value;
         }
 
+        internal static void SetSeparateObjsSetting( object settings, bool value ) {
+            ( (Settings)settings ).SeparateOBJs = value;
+        }
+
+        internal static void SetGuidAsGroupNameSetting( object settings, bool value ) {
+            ( (Settings)settings ).isGuidAsGroupName = value;
+        }
+
+        internal static void SetSeparateObjChunkSizeSetting( object settings, double value ) {
+            ( (Settings)settings ).SeparateObjChunkSize = value;
+        }
+
         /// <summary>
         /// Setters on the user settings only change the in-memory values. Nothing persists across
         /// sessions until this Save runs, so call it after the last setter.

@@ -179,6 +179,10 @@ namespace UserInterface
             SetPropCsvExportSetting(GetUserSettings(), GetCheckBoxChecked(soundCheck));
             // The scale factor is stored as a parsed value from the text box, not as the raw text.
             SetObjScaleFactorSetting(GetUserSettings(), ParseScale((string)GetControlText(notesText)));
+            SetSeparateObjsSetting(GetUserSettings(), GetCheckBoxChecked(autoLockCheck));
+            SetGuidAsGroupNameSetting(GetUserSettings(), GetCheckBoxChecked(speedCheck));
+            // The chunk size box takes the same digits-and-point text, parsed the same way.
+            SetSeparateObjChunkSizeSetting(GetUserSettings(), ParseScale((string)GetControlText(pathText)));
             // Settings are persisted only after every field above has been written to the same
             // settings object.
             SaveUserSettings(GetUserSettings());
