@@ -42,7 +42,7 @@ namespace Tests
             Assert.Equal(new[] { A, B, C, D }, shared.vertices);
             Assert.Equal(new[] { 0, 1, 2, 0, 2, 3 }, shared.indices);
             Assert.Equal(new[] { new Point3D(0, 0, 1), new Point3D(0, 1, 0) }, shared.normals);
-            Assert.Equal(new[] { 0, 0, 0, 0, 0, 0, 1, 1, 1 }, shared.normalIndices);
+            Assert.Equal(new[] { 0, 0, 0, 0, 0, 0 }, shared.normalIndices);
             Assert.Equal(square.Transformation, shared.Transformation);
             Assert.Same(square.faceMaterial, shared.faceMaterial);
 
@@ -92,17 +92,23 @@ namespace Tests
             var part = new VMPart();
             part.AddFace(new VMFace { faceMaterial = Material(1, "wood.png") });
             Assert.True(part.IsSameMaterial);
-            Assert.False(part.HaveTexture);
+            Assert.True(part.HaveTexture);
             part.AddFace(new VMFace { faceMaterial = Material(1, "wood.png") });
             Assert.True(part.IsSameMaterial);
-            Assert.True(part.HaveTexture);
             part.AddFace(new VMFace { faceMaterial = Material(0.5f) });
             Assert.False(part.IsSameMaterial);
             Assert.Equal(3, part.faceList.Count);
+
+            var plain = new VMPart();
+            plain.AddFace(new VMFace { faceMaterial = Material() });
+            plain.AddFace(new VMFace { faceMaterial = Material(0.5f) });
+            Assert.False(plain.HaveTexture);
+            plain.AddFace(new VMFace { faceMaterial = Material(0.5f, "wood.png") });
+            Assert.True(plain.HaveTexture);
         }
 
         [Fact]
-        public void BoundingBoxesGrowFromTheOriginMergeAndMeasure()
+        public void BoundingBoxesCoverTheirVerticesMergeAndMeasure()
         {
             var part = new VMPart();
             var face = new VMFace();
@@ -110,7 +116,7 @@ namespace Tests
             part.faceList.Add(face);
             var box = new BoundingBox();
             box.UpdateBoundingBox(part);
-            Assert.Equal(new Point3D(0, 0, 0), box.Min);
+            Assert.Equal(new Point3D(1, 1, 1), box.Min);
             Assert.Equal(new Point3D(2, 3, 2), box.Max);
 
             box.SetBoundingBox(new BoundingBox { Min = new Point3D(-1, 0, 0), Max = new Point3D(1, 1, 5) });

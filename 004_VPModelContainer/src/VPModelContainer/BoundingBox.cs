@@ -25,8 +25,8 @@ namespace VPModelContainer
         /// </summary>
         public void UpdateBoundingBox(VMPart part)
         {
-            // The box starts at the origin, so the origin always stays inside. Vertices from
-            // (1,1,1) to (2,2,2) give a box from (0,0,0) to (2,2,2).
+            // A fresh box starts empty, so it covers only the vertices. Vertices from (1,1,1) to
+            // (2,2,2) give a box from (1,1,1) to (2,2,2).
             foreach (VMFace face in part.faceList)
             {
                 foreach (Point3D point in face.vertices)
@@ -78,8 +78,9 @@ namespace VPModelContainer
         }
         public BoundingBox()
         {
-            m_max = new Point3D();
-            m_min = new Point3D();
+            // Empty: the max below every point and the min above every point.
+            m_max = new Point3D(double.MinValue, double.MinValue, double.MinValue);
+            m_min = new Point3D(double.MaxValue, double.MaxValue, double.MaxValue);
         }
     }
 }

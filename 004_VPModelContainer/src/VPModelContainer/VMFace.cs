@@ -243,10 +243,16 @@ namespace VPModelContainer
                     oFace.normals.Add(new Point3D(arg.Key.x, arg.Key.y, arg.Key.z));
                 }
 
-                // Every normal triangle is kept here, including those whose position triangle was
-                // dropped above.
+                // A normal triangle is left out with its position triangle when that was dropped
+                // above, so the normal triangles stay in step with the position triangles.
+                int triangle = 0;
                 foreach (tridata rdata in normalIndexData)
                 {
+                    tridata corners = indexData[triangle++];
+                    if (corners.v[0] == corners.v[1] || corners.v[1] == corners.v[2] || corners.v[2] == corners.v[0])
+                    {
+                        continue;
+                    }
                     oFace.normalIndices.Add(rdata.v[0]);
                     oFace.normalIndices.Add(rdata.v[1]);
                     oFace.normalIndices.Add(rdata.v[2]);

@@ -87,27 +87,24 @@ namespace VPModelContainer
         /// <param name="face"></param>
         public void AddFace(VMFace face)
         {
+            // Every face, the first included, is checked for a texture. An empty TexturePath means
+            // no texture; a null path also counts as textured, since null != "" is true.
+            if (face.faceMaterial.TexturePath != "")
+            {
+                this.haveTexture = true;
+            }
+
             // While faces share one material, later faces are checked against the first; once the
-            // flag is false, faces are appended without any check, so the texture flag is no
-            // longer updated.
+            // flag is false, faces are appended without the material check.
             if (this.isSameMaterial == false || this.faceList.Count <= 0)
             {
                 this.faceList.Add(face);
                 return;
             }
 
-            // The first face alone sets neither flag, so a texture on faceList[0] does not set
-            // haveTexture here.
             if (this.faceList[0].faceMaterial.Equals(face.faceMaterial) == false)
             {
                 this.isSameMaterial = false;
-            }
-
-            // An empty TexturePath means no texture; a null path also counts as textured, since
-            // null != "" is true.
-            if (face.faceMaterial.TexturePath != "")
-            {
-                this.haveTexture = true;
             }
 
             this.faceList.Add(face);
@@ -173,7 +170,9 @@ namespace VPModelContainer
 
 
 			// 元のパーツから面の第一要素目のマテリアルを所持させる
-			rr.faceMaterial = iPart.faceList[0].faceMaterial;
+			// A part without faces gives one empty face without a material.
+			if ( iPart.faceList.Count > 0 )
+				rr.faceMaterial = iPart.faceList[0].faceMaterial;
 			// The property dictionary is shared by reference with the source part.
 			R.PropertyList = iPart.PropertyList;
 
