@@ -40,22 +40,22 @@ namespace Tests
             settings.Reload();
             using (var d = Open())
             {
-                Assert.Equal(7, C<TrackBar>(d, "intervalTrack").Value);
-                Assert.True(C<RadioButton>(d, "modeFirstRadio").Checked);
-                Assert.False(C<RadioButton>(d, "modeSecondRadio").Checked);
-                Assert.True(C<CheckBox>(d, "enableSoundCheck").Checked);
-                Assert.False(C<CheckBox>(d, "timeoutCheck").Checked);
-                Assert.Equal("mm", C<ComboBox>(d, "languageCombo").Text);
-                Assert.Equal("Wireframe", C<ComboBox>(d, "encodingCombo").Text);
-                Assert.Equal("Sun Light", C<ComboBox>(d, "profileCombo").Text);
-                Assert.Equal(13, C<TrackBar>(d, "speedTrack").Value);
+                Assert.Equal(7, C<TrackBar>(d, "accuracyTrack").Value);
+                Assert.True(C<RadioButton>(d, "normalsOffRadio").Checked);
+                Assert.False(C<RadioButton>(d, "normalsOnRadio").Checked);
+                Assert.True(C<CheckBox>(d, "dontShowAtConvertCheck").Checked);
+                Assert.False(C<CheckBox>(d, "textureCheck").Checked);
+                Assert.Equal("mm", C<ComboBox>(d, "unitCombo").Text);
+                Assert.Equal("Wireframe", C<ComboBox>(d, "renderModeCombo").Text);
+                Assert.Equal("Sun Light", C<ComboBox>(d, "lightTypeCombo").Text);
+                Assert.Equal(13, C<TrackBar>(d, "lodTrack").Value);
                 Assert.Equal(5, C<PictureBox>(d, "previewPicture").Image.Width);
-                Assert.Equal(Color.Red.ToArgb(), C<Label>(d, "colorLabel").BackColor.ToArgb());
-                Assert.True(C<CheckBox>(d, "enableCheckBox").Checked);
-                Assert.Equal(2.5.ToString(), C<TextBox>(d, "notesText").Text);
-                Assert.True(C<CheckBox>(d, "autoLockCheck").Checked);
-                Assert.Equal("100", C<TextBox>(d, "pathText").Text);
-                Assert.Equal("#28287#2860#2798", C<Label>(d, "messageLabel").Text);
+                Assert.Equal(Color.Red.ToArgb(), C<Label>(d, "backgroundColorLabel").BackColor.ToArgb());
+                Assert.True(C<CheckBox>(d, "include2dViewsCheck").Checked);
+                Assert.Equal(2.5.ToString(), C<TextBox>(d, "scaleFactorText").Text);
+                Assert.True(C<CheckBox>(d, "separateObjsCheck").Checked);
+                Assert.Equal("100", C<TextBox>(d, "chunkSizeText").Text);
+                Assert.Equal("#28287#2860#2798", C<Label>(d, "accuracyLabel").Text);
                 d.Close();
             }
         }
@@ -81,28 +81,28 @@ namespace Tests
             settings.Reset();
             using (var d = Open())
             {
-                C<TrackBar>(d, "intervalTrack").Value = 5;
-                C<RadioButton>(d, "modeFirstRadio").Checked = true;
-                C<CheckBox>(d, "enableSoundCheck").Checked = true;
-                C<CheckBox>(d, "autoSaveCheck").Checked = true;
-                C<ComboBox>(d, "languageCombo").Text = "cm";
-                C<CheckBox>(d, "fullScreenCheck").Checked = true;
-                C<CheckBox>(d, "shortcutCheck").Checked = true;
-                C<TrackBar>(d, "opacityTrack").Value = 3;
-                C<CheckBox>(d, "showHintsCheck").Checked = true;
-                C<CheckBox>(d, "timeoutCheck").Checked = false;
-                C<ComboBox>(d, "encodingCombo").Text = "Transparent";
-                C<TrackBar>(d, "speedTrack").Value = 2;
-                C<ComboBox>(d, "profileCombo").Text = "Dark Light";
-                C<CheckBox>(d, "enableCheckBox").Checked = true;
-                C<Label>(d, "colorLabel").BackColor = Color.Blue;
-                C<ComboBox>(d, "accentCombo").Text = "High";
-                C<CheckBox>(d, "themeCheck").Checked = true;
-                C<CheckBox>(d, "soundCheck").Checked = true;
-                C<TextBox>(d, "notesText").Text = "0.5";
-                C<CheckBox>(d, "autoLockCheck").Checked = true;
-                C<CheckBox>(d, "speedCheck").Checked = true;
-                C<TextBox>(d, "pathText").Text = "50";
+                C<TrackBar>(d, "accuracyTrack").Value = 5;
+                C<RadioButton>(d, "normalsOffRadio").Checked = true;
+                C<CheckBox>(d, "dontShowAtConvertCheck").Checked = true;
+                C<CheckBox>(d, "yzFlipCheck").Checked = true;
+                C<ComboBox>(d, "unitCombo").Text = "cm";
+                C<CheckBox>(d, "sectionBoxCheck").Checked = true;
+                C<CheckBox>(d, "skipHiddenCheck").Checked = true;
+                C<TrackBar>(d, "detailingTrack").Value = 3;
+                C<CheckBox>(d, "steadyConversionFlowCheck").Checked = true;
+                C<CheckBox>(d, "textureCheck").Checked = false;
+                C<ComboBox>(d, "renderModeCombo").Text = "Transparent";
+                C<TrackBar>(d, "lodTrack").Value = 2;
+                C<ComboBox>(d, "lightTypeCombo").Text = "Dark Light";
+                C<CheckBox>(d, "include2dViewsCheck").Checked = true;
+                C<Label>(d, "backgroundColorLabel").BackColor = Color.Blue;
+                C<ComboBox>(d, "viewQualityCombo").Text = "High";
+                C<CheckBox>(d, "propertyToPdfCheck").Checked = true;
+                C<CheckBox>(d, "propCsvExportCheck").Checked = true;
+                C<TextBox>(d, "scaleFactorText").Text = "0.5";
+                C<CheckBox>(d, "separateObjsCheck").Checked = true;
+                C<CheckBox>(d, "guidAsGroupNameCheck").Checked = true;
+                C<TextBox>(d, "chunkSizeText").Text = "50";
                 C<Button>(d, "okButton").PerformClick();
                 Assert.Equal(DialogResult.OK, d.DialogResult);
             }
@@ -128,7 +128,7 @@ namespace Tests
             DialogResult result = DialogResult.None;
             Ui.WhileOpen("ProductSettingsDialog", d =>
             {
-                C<TrackBar>((ProductSettingsDialog)d, "intervalTrack").Value = 9;
+                C<TrackBar>((ProductSettingsDialog)d, "accuracyTrack").Value = 9;
                 C<Button>((ProductSettingsDialog)d, "cancelButton").PerformClick();
             }, () => result = new ProductSettingsDialog().ShowDialog());
             Assert.Equal(DialogResult.Cancel, result);
@@ -137,7 +137,7 @@ namespace Tests
 
             using (var d = Open())
             {
-                C<TrackBar>(d, "intervalTrack").Value = 9;
+                C<TrackBar>(d, "accuracyTrack").Value = 9;
                 C<Button>(d, "applyButton").PerformClick();
                 d.Close();
             }
@@ -152,16 +152,16 @@ namespace Tests
             using (var d = Open())
             {
                 C<Button>(d, "resetButton").PerformClick();
-                Assert.Equal(4, C<TrackBar>(d, "intervalTrack").Value);
-                Assert.True(C<RadioButton>(d, "modeSecondRadio").Checked);
-                Assert.False(C<CheckBox>(d, "enableSoundCheck").Checked);
-                Assert.True(C<CheckBox>(d, "timeoutCheck").Checked);
-                Assert.Equal(8, C<TrackBar>(d, "speedTrack").Value);
+                Assert.Equal(4, C<TrackBar>(d, "accuracyTrack").Value);
+                Assert.True(C<RadioButton>(d, "normalsOnRadio").Checked);
+                Assert.False(C<CheckBox>(d, "dontShowAtConvertCheck").Checked);
+                Assert.True(C<CheckBox>(d, "textureCheck").Checked);
+                Assert.Equal(8, C<TrackBar>(d, "lodTrack").Value);
                 Assert.Equal(25, C<NumericUpDown>(d, "retryCount").Value);
-                Assert.Equal(Color.White.ToArgb(), C<Label>(d, "colorLabel").BackColor.ToArgb());
-                Assert.False(C<CheckBox>(d, "enableCheckBox").Checked);
-                Assert.Equal("#2656", C<ComboBox>(d, "encodingCombo").Text);
-                Assert.Equal("#2730", C<TextBox>(d, "notesText").Text);
+                Assert.Equal(Color.White.ToArgb(), C<Label>(d, "backgroundColorLabel").BackColor.ToArgb());
+                Assert.False(C<CheckBox>(d, "include2dViewsCheck").Checked);
+                Assert.Equal("#2656", C<ComboBox>(d, "renderModeCombo").Text);
+                Assert.Equal("#2730", C<TextBox>(d, "scaleFactorText").Text);
                 d.Close();
             }
             settings.Reload();
@@ -174,8 +174,8 @@ namespace Tests
         {
             using (var d = Open())
             {
-                TrackBar accuracy = C<TrackBar>(d, "intervalTrack");
-                Label label = C<Label>(d, "messageLabel");
+                TrackBar accuracy = C<TrackBar>(d, "accuracyTrack");
+                Label label = C<Label>(d, "accuracyLabel");
                 accuracy.Value = 3;
                 Assert.Equal("#28283#2860#2770", label.Text);
                 accuracy.Value = 6;
@@ -186,7 +186,7 @@ namespace Tests
                 Assert.Equal(3, accuracy.Value);
                 Assert.Equal("#28283#2860#2770", label.Text);
 
-                TrackBar lod = C<TrackBar>(d, "speedTrack");
+                TrackBar lod = C<TrackBar>(d, "lodTrack");
                 PictureBox preview = C<PictureBox>(d, "previewPicture");
                 foreach (var (level, picture) in new[] { (2, 6), (5, 3), (7, 2), (14, 5), (10, 4) })
                 {
@@ -207,8 +207,8 @@ namespace Tests
                     var colorDialog = Ui.Field<ColorDialog>(form, "owner");
                     colorDialog.Color = Color.FromArgb(10, 20, 30);
                     Ui.Field<Button>(colorDialog, "okButton").PerformClick();
-                }, () => Ui.Raise(C<Button>(d, "colorButton"), "OnClick", EventArgs.Empty));
-                Label swatch = C<Label>(d, "colorLabel");
+                }, () => Ui.Raise(C<Button>(d, "backgroundColorButton"), "OnClick", EventArgs.Empty));
+                Label swatch = C<Label>(d, "backgroundColorLabel");
                 Assert.Equal(Color.FromArgb(10, 20, 30).ToArgb(), swatch.BackColor.ToArgb());
                 Assert.Equal(swatch.BackColor, swatch.ForeColor);
                 C<Button>(d, "okButton").PerformClick();
@@ -223,17 +223,17 @@ namespace Tests
             settings.Reset();
             using (var d = Open())
             {
-                CheckBox include2d = C<CheckBox>(d, "enableCheckBox");
-                ComboBox quality = C<ComboBox>(d, "accentCombo");
+                CheckBox include2d = C<CheckBox>(d, "include2dViewsCheck");
+                ComboBox quality = C<ComboBox>(d, "viewQualityCombo");
                 Assert.False(quality.Enabled);
                 include2d.Checked = true;
                 Assert.True(quality.Enabled);
                 include2d.Checked = false;
                 Assert.False(quality.Enabled);
-                C<CheckBox>(d, "autoLockCheck").Checked = true;
-                Assert.True(C<TextBox>(d, "pathText").Enabled);
+                C<CheckBox>(d, "separateObjsCheck").Checked = true;
+                Assert.True(C<TextBox>(d, "chunkSizeText").Enabled);
 
-                TextBox scale = C<TextBox>(d, "notesText");
+                TextBox scale = C<TextBox>(d, "scaleFactorText");
                 scale.Text = "1";
                 Func<char, bool> refused = key =>
                 {

@@ -42,9 +42,9 @@ namespace UserInterface
             SetCommonIsGuidAsGroupName(GetCommonSettings(), GetGuidAsGroupNameSetting(GetUserSettings()));
         }
 
-        private void OnZoomTrackBarScroll(object o, EventArgs s)
+        private void OnLodTrackBarScroll(object o, EventArgs s)
         {
-            UpdatePreviewImage(speedTrack.Value);
+            UpdatePreviewImage(lodTrack.Value);
         }
 
         /// <summary>
@@ -78,21 +78,21 @@ namespace UserInterface
             SetPictureBoxImage(previewPicture, GetResourceItemCjt());
         }
 
-        private void OnSizeTrackBarScroll(object o, EventArgs s)
+        private void OnAccuracyTrackBarScroll(object o, EventArgs s)
         {
-            UpdateSizeLabel(intervalTrack.Value);
+            UpdateAccuracyLabel(accuracyTrack.Value);
         }
 
         /// <summary>
         /// Levels below 3 are pushed back up to 3, on the slider as well as in the text. So the
         /// label never reports a level under 3, e.g. a value of 1 shows as 3.
         /// </summary>
-        private void UpdateSizeLabel(int sizeLevel)
+        private void UpdateAccuracyLabel(int sizeLevel)
         {
             string sizeText;
             if (sizeLevel < 3)
             {
-                intervalTrack.Value = 3;
+                accuracyTrack.Value = 3;
                 sizeLevel = 3;
             }
             // Level 3 takes the first wording, levels 4 to 6 the second, and 7 or more the third.
@@ -108,7 +108,7 @@ namespace UserInterface
             {
                 sizeText = (string)LookupResource(2798);
             }
-            messageLabel.Text = LookupResource(2828) + sizeLevel.ToString() + LookupResource(2860) + sizeText;
+            accuracyLabel.Text = LookupResource(2828) + sizeLevel.ToString() + LookupResource(2860) + sizeText;
         }
 
         /// <summary>
@@ -132,29 +132,29 @@ namespace UserInterface
             ColorDialog cd = new ColorDialog();
             if (cd.ShowDialog() == DialogResult.OK)
             {
-                colorLabel.BackColor = cd.Color;
+                backgroundColorLabel.BackColor = cd.Color;
             }
         }
 
         /// <summary>
         /// Matching the text colour to the background hides any text so only the swatch shows.
         /// </summary>
-        private void OnColorLabelRefresh(object sender, EventArgs e)
+        private void OnBackgroundColorLabelRefresh(object sender, EventArgs e)
         {
-            colorLabel.ForeColor = colorLabel.BackColor;
+            backgroundColorLabel.ForeColor = backgroundColorLabel.BackColor;
         }
 
-        private void OnEnableCheckBoxChanged(object sender, EventArgs e)
+        private void OnInclude2dViewsCheckChanged(object sender, EventArgs e)
         {
-            if (enableCheckBox.Checked == true)
+            if (include2dViewsCheck.Checked == true)
             {
-                accentCombo.Enabled = true;
-                accentLabel.Enabled = true;
+                viewQualityCombo.Enabled = true;
+                viewQualityLabel.Enabled = true;
             }
             else
             {
-                accentCombo.Enabled = false;
-                accentLabel.Enabled = false;
+                viewQualityCombo.Enabled = false;
+                viewQualityLabel.Enabled = false;
             }
         }
 
@@ -177,9 +177,9 @@ namespace UserInterface
             }
         }
 
-        private void OnInputCheckBoxChanged(object sender, EventArgs e)
+        private void OnSeparateObjsCheckChanged(object sender, EventArgs e)
         {
-            pathText.Enabled = autoLockCheck.Checked;
+            chunkSizeText.Enabled = separateObjsCheck.Checked;
         }
 
         private void OnSaveToDesktopClick(object sender, EventArgs e)

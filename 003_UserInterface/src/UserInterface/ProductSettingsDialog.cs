@@ -9,79 +9,79 @@ namespace UserInterface
     {
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.TabControl mainTabs;
-        private System.Windows.Forms.TabPage firstTabPage;
-        private System.Windows.Forms.GroupBox generalGroup;
-        private System.Windows.Forms.CheckBox showHintsCheck;
-        private System.Windows.Forms.GroupBox autoSaveGroup;
-        private System.Windows.Forms.CheckBox autoSaveCheck;
-        private System.Windows.Forms.GroupBox displayGroup;
-        private System.Windows.Forms.CheckBox fullScreenCheck;
+        private System.Windows.Forms.TabPage modelTabPage;
+        private System.Windows.Forms.GroupBox conversionGroup;
+        private System.Windows.Forms.CheckBox steadyConversionFlowCheck;
+        private System.Windows.Forms.GroupBox axesGroup;
+        private System.Windows.Forms.CheckBox yzFlipCheck;
+        private System.Windows.Forms.GroupBox sectionBoxGroup;
+        private System.Windows.Forms.CheckBox sectionBoxCheck;
         private System.Windows.Forms.ToolTip mainToolTip;
-        private System.Windows.Forms.GroupBox languageGroup;
-        private System.Windows.Forms.Label languageLabel;
-        private System.Windows.Forms.ComboBox languageCombo;
-        private System.Windows.Forms.TabPage secondTabPage;
-        private System.Windows.Forms.GroupBox colorGroup;
+        private System.Windows.Forms.GroupBox unitGroup;
+        private System.Windows.Forms.Label unitLabel;
+        private System.Windows.Forms.ComboBox unitCombo;
+        private System.Windows.Forms.TabPage contentsTabPage;
+        private System.Windows.Forms.GroupBox lodGroup;
         private System.Windows.Forms.PictureBox previewPicture;
         private System.Windows.Forms.ToolTip helpToolTip;
-        private System.Windows.Forms.CheckBox enableSoundCheck;
+        private System.Windows.Forms.CheckBox dontShowAtConvertCheck;
         private System.Windows.Forms.Button applyButton;
         private System.Windows.Forms.Button cancelButton;
         private System.Windows.Forms.Button okButton;
-        private System.Windows.Forms.GroupBox linksGroup;
-        private System.Windows.Forms.LinkLabel helpLink;
-        private System.Windows.Forms.GroupBox opacityGroup;
-        private System.Windows.Forms.TrackBar opacityTrack;
-        private System.Windows.Forms.Label opacityLabel;
-        private System.Windows.Forms.GroupBox fontGroup;
-        private System.Windows.Forms.Label fontLabel;
-        private System.Windows.Forms.GroupBox sizeGroup;
-        private System.Windows.Forms.Label sizeLabel;
-        private System.Windows.Forms.Label unitsLabel;
+        private System.Windows.Forms.GroupBox buttonsGroup;
+        private System.Windows.Forms.LinkLabel websiteLink;
+        private System.Windows.Forms.GroupBox detailingGroup;
+        private System.Windows.Forms.TrackBar detailingTrack;
+        private System.Windows.Forms.Label detailingLabel;
+        private System.Windows.Forms.GroupBox accuracyGroup;
+        private System.Windows.Forms.Label coarseLabel;
+        private System.Windows.Forms.GroupBox retriesGroup;
+        private System.Windows.Forms.Label retryLabel;
+        private System.Windows.Forms.Label timesLabel;
         private System.Windows.Forms.NumericUpDown retryCount;
-        private System.Windows.Forms.GroupBox modeGroup;
-        private System.Windows.Forms.RadioButton modeFirstRadio;
-        private System.Windows.Forms.Label modeLabel;
-        private System.Windows.Forms.RadioButton modeSecondRadio;
-        private System.Windows.Forms.GroupBox timeoutGroup;
-        private System.Windows.Forms.CheckBox timeoutCheck;
-        private System.Windows.Forms.GroupBox retryGroup;
-        private System.Windows.Forms.CheckBox soundCheck;
+        private System.Windows.Forms.GroupBox normalsGroup;
+        private System.Windows.Forms.RadioButton normalsOffRadio;
+        private System.Windows.Forms.Label normalsLabel;
+        private System.Windows.Forms.RadioButton normalsOnRadio;
+        private System.Windows.Forms.GroupBox texturesGroup;
+        private System.Windows.Forms.CheckBox textureCheck;
+        private System.Windows.Forms.GroupBox csvGroup;
+        private System.Windows.Forms.CheckBox propCsvExportCheck;
         private System.Windows.Forms.ToolTip tipToolTip;
         private System.Windows.Forms.ColorDialog colorDialog;
-        private System.Windows.Forms.GroupBox themeGroup;
-        private System.Windows.Forms.CheckBox themeCheck;
-        private System.Windows.Forms.TabPage thirdTabPage;
-        private System.Windows.Forms.GroupBox accentGroup;
-        private System.Windows.Forms.Label accentLabel;
-        private System.Windows.Forms.ComboBox accentCombo;
-        private System.Windows.Forms.CheckBox enableCheckBox;
-        private System.Windows.Forms.GroupBox colorPickGroup;
-        private System.Windows.Forms.Label colorLabel;
-        private System.Windows.Forms.Button colorButton;
-        private System.Windows.Forms.Label themeLabel;
-        private System.Windows.Forms.GroupBox profileGroup;
-        private System.Windows.Forms.Label profileLabel;
-        private System.Windows.Forms.ComboBox profileCombo;
-        private System.Windows.Forms.GroupBox encodingGroup;
-        private System.Windows.Forms.Label encodingLabel;
-        private System.Windows.Forms.ComboBox encodingCombo;
-        private System.Windows.Forms.Label pathLabel;
-        private System.Windows.Forms.TextBox pathText;
-        private System.Windows.Forms.CheckBox autoLockCheck;
-        private System.Windows.Forms.GroupBox footerGroup;
-        private System.Windows.Forms.GroupBox shortcutsGroup;
-        private System.Windows.Forms.CheckBox shortcutCheck;
+        private System.Windows.Forms.GroupBox propertiesGroup;
+        private System.Windows.Forms.CheckBox propertyToPdfCheck;
+        private System.Windows.Forms.TabPage pdfTabPage;
+        private System.Windows.Forms.GroupBox views2dGroup;
+        private System.Windows.Forms.Label viewQualityLabel;
+        private System.Windows.Forms.ComboBox viewQualityCombo;
+        private System.Windows.Forms.CheckBox include2dViewsCheck;
+        private System.Windows.Forms.GroupBox backgroundColorGroup;
+        private System.Windows.Forms.Label backgroundColorLabel;
+        private System.Windows.Forms.Button backgroundColorButton;
+        private System.Windows.Forms.Label propertiesLabel;
+        private System.Windows.Forms.GroupBox lightingGroup;
+        private System.Windows.Forms.Label lightTypeLabel;
+        private System.Windows.Forms.ComboBox lightTypeCombo;
+        private System.Windows.Forms.GroupBox renderModeGroup;
+        private System.Windows.Forms.Label renderModeLabel;
+        private System.Windows.Forms.ComboBox renderModeCombo;
+        private System.Windows.Forms.Label chunkSizeLabel;
+        private System.Windows.Forms.TextBox chunkSizeText;
+        private System.Windows.Forms.CheckBox separateObjsCheck;
+        private System.Windows.Forms.GroupBox separateObjsGroup;
+        private System.Windows.Forms.GroupBox hiddenEntitiesGroup;
+        private System.Windows.Forms.CheckBox skipHiddenCheck;
         private System.Windows.Forms.Button resetButton;
-        private System.Windows.Forms.GroupBox notesGroup;
-        private System.Windows.Forms.TextBox notesText;
-        private System.Windows.Forms.Label notesLabel;
-        private System.Windows.Forms.Label intervalLabel;
-        private System.Windows.Forms.TrackBar intervalTrack;
-        private System.Windows.Forms.Label messageLabel;
-        private System.Windows.Forms.TrackBar speedTrack;
-        private System.Windows.Forms.GroupBox speedGroup;
-        private System.Windows.Forms.CheckBox speedCheck;
+        private System.Windows.Forms.GroupBox objScaleGroup;
+        private System.Windows.Forms.TextBox scaleFactorText;
+        private System.Windows.Forms.Label scaleFactorLabel;
+        private System.Windows.Forms.Label fineLabel;
+        private System.Windows.Forms.TrackBar accuracyTrack;
+        private System.Windows.Forms.Label accuracyLabel;
+        private System.Windows.Forms.TrackBar lodTrack;
+        private System.Windows.Forms.GroupBox groupNamesGroup;
+        private System.Windows.Forms.CheckBox guidAsGroupNameCheck;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ProductSettingsDialog()
@@ -97,60 +97,60 @@ namespace UserInterface
 
             // Every group is hidden first, and only the ones this dialog uses are shown again
             // below. Groups not re-shown stay hidden.
-            SetControlVisible(colorGroup, false);
-            SetControlVisible(fontGroup, false);
-            SetControlVisible(modeGroup, false);
-            SetControlVisible(languageGroup, false);
-            SetControlVisible(autoSaveGroup, false);
-            SetControlVisible(displayGroup, false);
-            SetControlVisible(shortcutsGroup, false);
-            SetControlVisible(opacityGroup, false);
-            SetControlVisible(generalGroup, false);
-            SetControlVisible(sizeGroup, false);
-            SetControlVisible(retryGroup, false);
-            SetControlVisible(footerGroup, false);
-            SetControlVisible(timeoutGroup, false);
-            SetControlVisible(colorGroup, false);
-            SetControlVisible(themeGroup, false);
-            SetControlVisible(notesGroup, false);
-            SetControlVisible(speedGroup, false);
+            SetControlVisible(lodGroup, false);
+            SetControlVisible(accuracyGroup, false);
+            SetControlVisible(normalsGroup, false);
+            SetControlVisible(unitGroup, false);
+            SetControlVisible(axesGroup, false);
+            SetControlVisible(sectionBoxGroup, false);
+            SetControlVisible(hiddenEntitiesGroup, false);
+            SetControlVisible(detailingGroup, false);
+            SetControlVisible(conversionGroup, false);
+            SetControlVisible(retriesGroup, false);
+            SetControlVisible(csvGroup, false);
+            SetControlVisible(separateObjsGroup, false);
+            SetControlVisible(texturesGroup, false);
+            SetControlVisible(lodGroup, false);
+            SetControlVisible(propertiesGroup, false);
+            SetControlVisible(objScaleGroup, false);
+            SetControlVisible(groupNamesGroup, false);
 
             // The tab control and form heights are fixed before positions are computed, because
-            // helpLink's position depends on the tab height.
+            // websiteLink's position depends on the tab height.
             SetControlHeight(mainTabs, 406);
             SetControlHeightAlt(this, 560);
 
-            SetControlVisible(fontGroup, true);
-            SetControlVisible(modeGroup, true);
-            SetControlVisible(timeoutGroup, true);
-            SetControlVisible(colorGroup, true);
-            SetControlVisible(themeGroup, true);
+            SetControlVisible(accuracyGroup, true);
+            SetControlVisible(normalsGroup, true);
+            SetControlVisible(texturesGroup, true);
+            SetControlVisible(lodGroup, true);
+            SetControlVisible(propertiesGroup, true);
 
             // The layout is a vertical chain. Each group's position is read back from the control
-            // it follows, so these steps must run in this order. timeoutGroup and fontGroup both
-            // take colorGroup's original spot before colorGroup is moved below fontGroup.
-            SetControlLocation(timeoutGroup, new System.Drawing.Point(GetControlLocation(colorGroup).X, GetControlLocation(colorGroup).Y));
+            // it follows, so these steps must run in this order. texturesGroup and accuracyGroup both
+            // take lodGroup's original spot before lodGroup is moved below accuracyGroup.
+            SetControlLocation(texturesGroup, new System.Drawing.Point(GetControlLocation(lodGroup).X, GetControlLocation(lodGroup).Y));
 
-            // themeGroup sits one margin below timeoutGroup, so the two form a second stack
-            // starting at the same top point as the fontGroup stack.
-            SetControlLocation(themeGroup, new System.Drawing.Point(GetControlLocation(colorGroup).X, GetControlLocation(timeoutGroup).Y + GetControlHeight(timeoutGroup) + margin));
+            // propertiesGroup sits one margin below texturesGroup, so the two form a second stack
+            // starting at the same top point as the accuracyGroup stack.
+            SetControlLocation(propertiesGroup, new System.Drawing.Point(GetControlLocation(lodGroup).X, GetControlLocation(texturesGroup).Y + GetControlHeight(texturesGroup) + margin));
 
-            SetControlLocation(fontGroup, new System.Drawing.Point(GetControlLocation(colorGroup).X, GetControlLocation(colorGroup).Y));
+            SetControlLocation(accuracyGroup, new System.Drawing.Point(GetControlLocation(lodGroup).X, GetControlLocation(lodGroup).Y));
 
-            // colorGroup moves down by fontGroup's height plus the margin. With fontGroup at Y 20
-            // and 60 high, colorGroup lands at Y 90.
-            SetControlLocation(colorGroup, new System.Drawing.Point(GetControlLocation(colorGroup).X, GetControlLocation(fontGroup).Y + GetControlHeight(fontGroup) + margin));
+            // lodGroup moves down by accuracyGroup's height plus the margin. With accuracyGroup at Y 20
+            // and 60 high, lodGroup lands at Y 90.
+            SetControlLocation(lodGroup, new System.Drawing.Point(GetControlLocation(lodGroup).X, GetControlLocation(accuracyGroup).Y + GetControlHeight(accuracyGroup) + margin));
 
-            // This reads colorGroup's new position, so it must come after colorGroup has been
-            // moved. Otherwise modeGroup would overlap fontGroup.
-            SetControlLocation(modeGroup, new System.Drawing.Point(GetControlLocation(colorGroup).X, GetControlLocation(colorGroup).Y + GetControlHeight(colorGroup) + margin));
+            // This reads lodGroup's new position, so it must come after lodGroup has been
+            // moved. Otherwise normalsGroup would overlap accuracyGroup.
+            SetControlLocation(normalsGroup, new System.Drawing.Point(GetControlLocation(lodGroup).X, GetControlLocation(lodGroup).Y + GetControlHeight(lodGroup) + margin));
 
-            // helpLink is placed from the tab control's height (406 by this point) plus the
+            // websiteLink is placed from the tab control's height (406 by this point) plus the
             // margin, not from any group. Changing the tab height moves the link.
-            SetControlLocation(helpLink, new System.Drawing.Point(GetControlLocation(colorGroup).X, GetControlHeight(mainTabs) + margin));
+            SetControlLocation(websiteLink, new System.Drawing.Point(GetControlLocation(lodGroup).X, GetControlHeight(mainTabs) + margin));
 
-            // linksGroup starts right where helpLink ends, with no margin between them.
-            SetControlLocation(linksGroup, new System.Drawing.Point(GetControlLocation(colorGroup).X, GetControlLocation(helpLink).Y + GetControlHeight(helpLink)));
+            // buttonsGroup starts right where websiteLink ends, with no margin between them.
+            SetControlLocation(buttonsGroup, new System.Drawing.Point(GetControlLocation(lodGroup).X, GetControlLocation(websiteLink).Y + GetControlHeight(websiteLink)));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -159,30 +159,30 @@ namespace UserInterface
             // Each line copies one control into its matching setting. The control names do not
             // match the settings they hold, so keep this mapping in step with LoadSettings and
             // ResetDefaults.
-            SetAccuracySetting(GetUserSettings(), GetTrackBarValue(intervalTrack));
-            SetNormalsSetting(GetUserSettings(), GetRadioChecked(modeSecondRadio));
-            SetDontShowAtConvertSetting(GetUserSettings(), GetCheckBoxChecked(enableSoundCheck));
-            SetYZFlipSetting(GetUserSettings(), GetCheckBoxChecked(autoSaveCheck));
-            SetUnitSetting(GetUserSettings(), GetControlText(languageCombo));
-            SetSectionBoxSetting(GetUserSettings(), GetCheckBoxChecked(fullScreenCheck));
-            SetSkipHiddenSetting(GetUserSettings(), GetCheckBoxChecked(shortcutCheck));
-            SetDetailingSetting(GetUserSettings(), GetTrackBarValue(opacityTrack));
-            SetSteadyConversionFlowSetting(GetUserSettings(), GetCheckBoxChecked(showHintsCheck));
-            SetTextureSetting(GetUserSettings(), GetCheckBoxChecked(timeoutCheck));
-            SetPdfRenderTypeSetting(GetUserSettings(), GetControlText(encodingCombo));
-            SetLodSetting(GetUserSettings(), GetTrackBarValue(speedTrack));
-            SetPdfLightTypeSetting(GetUserSettings(), GetControlText(profileCombo));
-            SetInclude2dViewsSetting(GetUserSettings(), GetCheckBoxChecked(enableCheckBox));
-            SetPdfBackgroundColorSetting(GetUserSettings(), GetControlBackColor(colorLabel));
-            SetPdf2DViewQualitySetting(GetUserSettings(), GetControlText(accentCombo));
-            SetPropertyToPdfSetting(GetUserSettings(), GetCheckBoxChecked(themeCheck));
-            SetPropCsvExportSetting(GetUserSettings(), GetCheckBoxChecked(soundCheck));
+            SetAccuracySetting(GetUserSettings(), GetTrackBarValue(accuracyTrack));
+            SetNormalsSetting(GetUserSettings(), GetRadioChecked(normalsOnRadio));
+            SetDontShowAtConvertSetting(GetUserSettings(), GetCheckBoxChecked(dontShowAtConvertCheck));
+            SetYZFlipSetting(GetUserSettings(), GetCheckBoxChecked(yzFlipCheck));
+            SetUnitSetting(GetUserSettings(), GetControlText(unitCombo));
+            SetSectionBoxSetting(GetUserSettings(), GetCheckBoxChecked(sectionBoxCheck));
+            SetSkipHiddenSetting(GetUserSettings(), GetCheckBoxChecked(skipHiddenCheck));
+            SetDetailingSetting(GetUserSettings(), GetTrackBarValue(detailingTrack));
+            SetSteadyConversionFlowSetting(GetUserSettings(), GetCheckBoxChecked(steadyConversionFlowCheck));
+            SetTextureSetting(GetUserSettings(), GetCheckBoxChecked(textureCheck));
+            SetPdfRenderTypeSetting(GetUserSettings(), GetControlText(renderModeCombo));
+            SetLodSetting(GetUserSettings(), GetTrackBarValue(lodTrack));
+            SetPdfLightTypeSetting(GetUserSettings(), GetControlText(lightTypeCombo));
+            SetInclude2dViewsSetting(GetUserSettings(), GetCheckBoxChecked(include2dViewsCheck));
+            SetPdfBackgroundColorSetting(GetUserSettings(), GetControlBackColor(backgroundColorLabel));
+            SetPdf2DViewQualitySetting(GetUserSettings(), GetControlText(viewQualityCombo));
+            SetPropertyToPdfSetting(GetUserSettings(), GetCheckBoxChecked(propertyToPdfCheck));
+            SetPropCsvExportSetting(GetUserSettings(), GetCheckBoxChecked(propCsvExportCheck));
             // The scale factor is stored as a parsed value from the text box, not as the raw text.
-            SetObjScaleFactorSetting(GetUserSettings(), ParseScale((string)GetControlText(notesText)));
-            SetSeparateObjsSetting(GetUserSettings(), GetCheckBoxChecked(autoLockCheck));
-            SetGuidAsGroupNameSetting(GetUserSettings(), GetCheckBoxChecked(speedCheck));
+            SetObjScaleFactorSetting(GetUserSettings(), ParseScale((string)GetControlText(scaleFactorText)));
+            SetSeparateObjsSetting(GetUserSettings(), GetCheckBoxChecked(separateObjsCheck));
+            SetGuidAsGroupNameSetting(GetUserSettings(), GetCheckBoxChecked(guidAsGroupNameCheck));
             // The chunk size box takes the same digits-and-point text, parsed the same way.
-            SetSeparateObjChunkSizeSetting(GetUserSettings(), ParseScale((string)GetControlText(pathText)));
+            SetSeparateObjChunkSizeSetting(GetUserSettings(), ParseScale((string)GetControlText(chunkSizeText)));
             // Settings are persisted only after every field above has been written to the same
             // settings object.
             SaveUserSettings(GetUserSettings());
@@ -194,39 +194,39 @@ namespace UserInterface
         {
             // Normals are shown as a pair of radio buttons. Both are set from the same flag so
             // that exactly one stays checked.
-            SetRadioChecked(modeSecondRadio, GetNormalsSetting(GetUserSettings()));
-            SetRadioChecked(modeFirstRadio, !GetNormalsSetting(GetUserSettings()));
-            SetCheckBoxChecked(enableSoundCheck, GetDontShowAtConvertSetting(GetUserSettings()));
-            SetCheckBoxChecked(autoSaveCheck, GetYZFlipSetting(GetUserSettings()));
+            SetRadioChecked(normalsOnRadio, GetNormalsSetting(GetUserSettings()));
+            SetRadioChecked(normalsOffRadio, !GetNormalsSetting(GetUserSettings()));
+            SetCheckBoxChecked(dontShowAtConvertCheck, GetDontShowAtConvertSetting(GetUserSettings()));
+            SetCheckBoxChecked(yzFlipCheck, GetYZFlipSetting(GetUserSettings()));
             // Combo text is set directly from the stored string. A stored value that matches no
             // list item still lands in the text.
-            SetControlText(languageCombo, GetUnitSetting(GetUserSettings()));
-            SetCheckBoxChecked(fullScreenCheck, GetSectionBoxSetting(GetUserSettings()));
-            SetCheckBoxChecked(shortcutCheck, GetSkipHiddenSetting(GetUserSettings()));
-            SetTrackBarValue(opacityTrack, GetDetailingSetting(GetUserSettings()));
-            SetCheckBoxChecked(showHintsCheck, GetSteadyConversionFlowSetting(GetUserSettings()));
-            SetCheckBoxChecked(timeoutCheck, GetTextureSetting(GetUserSettings()));
-            SetControlText(encodingCombo, GetPdfRenderTypeSetting(GetUserSettings()));
-            SetControlText(profileCombo, GetPdfLightTypeSetting(GetUserSettings()));
-            SetCheckBoxChecked(enableCheckBox, GetInclude2dViewsSetting(GetUserSettings()));
+            SetControlText(unitCombo, GetUnitSetting(GetUserSettings()));
+            SetCheckBoxChecked(sectionBoxCheck, GetSectionBoxSetting(GetUserSettings()));
+            SetCheckBoxChecked(skipHiddenCheck, GetSkipHiddenSetting(GetUserSettings()));
+            SetTrackBarValue(detailingTrack, GetDetailingSetting(GetUserSettings()));
+            SetCheckBoxChecked(steadyConversionFlowCheck, GetSteadyConversionFlowSetting(GetUserSettings()));
+            SetCheckBoxChecked(textureCheck, GetTextureSetting(GetUserSettings()));
+            SetControlText(renderModeCombo, GetPdfRenderTypeSetting(GetUserSettings()));
+            SetControlText(lightTypeCombo, GetPdfLightTypeSetting(GetUserSettings()));
+            SetCheckBoxChecked(include2dViewsCheck, GetInclude2dViewsSetting(GetUserSettings()));
             // The background color is kept as the label's back color, which SaveSettings reads
             // back.
-            SetControlBackColor(colorLabel, GetPdfBackgroundColorSetting(GetUserSettings()));
-            SetControlText(accentCombo, GetPdf2DViewQualitySetting(GetUserSettings()));
-            SetCheckBoxChecked(themeCheck, GetPropertyToPdfSetting(GetUserSettings()));
-            SetCheckBoxChecked(soundCheck, GetPropCsvExportSetting(GetUserSettings()));
-            SetCheckBoxChecked(autoLockCheck, GetSeparateObjsSetting(GetUserSettings()));
-            SetCheckBoxChecked(speedCheck, GetGuidAsGroupNameSetting(GetUserSettings()));
-            SetControlText(pathText, GetSeparateObjChunkSizeSetting(GetUserSettings()).ToString());
-            SetControlText(notesText, GetObjScaleFactorSetting(GetUserSettings()).ToString());
-            SetTrackBarValue(intervalTrack, GetAccuracySetting(GetUserSettings()));
+            SetControlBackColor(backgroundColorLabel, GetPdfBackgroundColorSetting(GetUserSettings()));
+            SetControlText(viewQualityCombo, GetPdf2DViewQualitySetting(GetUserSettings()));
+            SetCheckBoxChecked(propertyToPdfCheck, GetPropertyToPdfSetting(GetUserSettings()));
+            SetCheckBoxChecked(propCsvExportCheck, GetPropCsvExportSetting(GetUserSettings()));
+            SetCheckBoxChecked(separateObjsCheck, GetSeparateObjsSetting(GetUserSettings()));
+            SetCheckBoxChecked(guidAsGroupNameCheck, GetGuidAsGroupNameSetting(GetUserSettings()));
+            SetControlText(chunkSizeText, GetSeparateObjChunkSizeSetting(GetUserSettings()).ToString());
+            SetControlText(scaleFactorText, GetObjScaleFactorSetting(GetUserSettings()).ToString());
+            SetTrackBarValue(accuracyTrack, GetAccuracySetting(GetUserSettings()));
             // The label is refreshed from the value the track bar now holds, not from the stored
             // setting. It must follow the SetTrackBarValue call above it.
-            UpdateSizeLabel(GetTrackBarValue(intervalTrack));
-            SetTrackBarValue(speedTrack, GetLodSetting(GetUserSettings()));
+            UpdateAccuracyLabel(GetTrackBarValue(accuracyTrack));
+            SetTrackBarValue(lodTrack, GetLodSetting(GetUserSettings()));
             // This also reads the value back from the control after it is set, for the same
             // reason.
-            UpdatePreviewImage(GetTrackBarValue(speedTrack));
+            UpdatePreviewImage(GetTrackBarValue(lodTrack));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -239,35 +239,35 @@ namespace UserInterface
         private void ResetDefaults(object o, System.EventArgs s)
         {
             // Product default values
-            SetRadioChecked(modeSecondRadio, true);
+            SetRadioChecked(normalsOnRadio, true);
             // Reset only changes the controls. Nothing is stored until SaveSettings runs.
-            SetTrackBarValue(intervalTrack, 4);
-            SetCheckBoxChecked(enableSoundCheck, false);
-            SetCheckBoxChecked(autoSaveCheck, false);
+            SetTrackBarValue(accuracyTrack, 4);
+            SetCheckBoxChecked(dontShowAtConvertCheck, false);
+            SetCheckBoxChecked(yzFlipCheck, false);
             // The default combo texts come from resources, so they follow the resource table
             // rather than literals here.
-            SetControlText(languageCombo, LookupResource(2628));
-            SetCheckBoxChecked(fullScreenCheck, false);
-            SetCheckBoxChecked(shortcutCheck, false);
-            SetTrackBarValue(opacityTrack, 0);
-            SetCheckBoxChecked(showHintsCheck, false);
+            SetControlText(unitCombo, LookupResource(2628));
+            SetCheckBoxChecked(sectionBoxCheck, false);
+            SetCheckBoxChecked(skipHiddenCheck, false);
+            SetTrackBarValue(detailingTrack, 0);
+            SetCheckBoxChecked(steadyConversionFlowCheck, false);
             SetNumericUpDownValue(retryCount, new decimal(25));
-            SetCheckBoxChecked(timeoutCheck, true);
-            SetCheckBoxChecked(soundCheck, false);
-            SetControlText(encodingCombo, LookupResource(2656));
-            SetCheckBoxChecked(speedCheck, false);
-            SetTrackBarValue(speedTrack, 8);
-            SetControlText(profileCombo, LookupResource(2670));
-            SetCheckBoxChecked(enableCheckBox, false);
+            SetCheckBoxChecked(textureCheck, true);
+            SetCheckBoxChecked(propCsvExportCheck, false);
+            SetControlText(renderModeCombo, LookupResource(2656));
+            SetCheckBoxChecked(guidAsGroupNameCheck, false);
+            SetTrackBarValue(lodTrack, 8);
+            SetControlText(lightTypeCombo, LookupResource(2670));
+            SetCheckBoxChecked(include2dViewsCheck, false);
             // White is the default PDF background.
-            SetControlBackColor(colorLabel, MakeColorFromRgb(255, 255, 255));
-            SetControlText(accentCombo, LookupResource(2712));
-            SetCheckBoxChecked(themeCheck, false);
-            SetCheckBoxChecked(autoLockCheck, false);
-            SetControlText(pathText, LookupResource(2722));
+            SetControlBackColor(backgroundColorLabel, MakeColorFromRgb(255, 255, 255));
+            SetControlText(viewQualityCombo, LookupResource(2712));
+            SetCheckBoxChecked(propertyToPdfCheck, false);
+            SetCheckBoxChecked(separateObjsCheck, false);
+            SetControlText(chunkSizeText, LookupResource(2722));
             // The default scale text also comes from resources, and SaveSettings later parses it
             // back into a number.
-            SetControlText(notesText, LookupResource(2730));
+            SetControlText(scaleFactorText, LookupResource(2730));
         }
     }
 }
