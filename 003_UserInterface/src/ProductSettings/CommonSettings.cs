@@ -13,7 +13,7 @@ namespace ProductSettings
 
         static CommonSettings()
         {
-            UserInterface.ProductSettingsDialog.InitializeComponent2();
+            UserInterface.ProductSettingsDialog.CopyUserSettingsToCommonSettings();
         }
 
         public int Accuracy { get; set; }

@@ -99,7 +99,7 @@ namespace UserInterface
 			this.helpLinkLabel.TabStop = true;
 			this.helpLinkLabel.Text = (string)ResourceLookup.o694R2GRVR(1806);
 			this.helpLinkLabel.LinkClicked += new LinkLabelLinkClickedEventHandler(this.HelpLinkLabel_LinkClicked);
-			this.pictureBox.Image = Resources.GetBitmapResource7();
+			this.pictureBox.Image = Resources.GetNoticePicture();
 			this.pictureBox.Location = new Point(1, 0);
 			this.pictureBox.Name = (string)ResourceLookup.o694R2GRVR(2492);
 			this.pictureBox.Size = new Size(122, 122);

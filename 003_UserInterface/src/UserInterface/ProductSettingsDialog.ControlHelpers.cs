@@ -229,7 +229,7 @@ namespace UserInterface
             ((NumericUpDown)numeric).Maximum = maximum;
         }
 
-        internal static void SetToolTip2(object toolTip, object control, object text)
+        internal static void SetToolTip(object toolTip, object control, object text)
         {
             ((ToolTip)toolTip).SetToolTip((Control)control, (string)text);
         }
@@ -380,9 +380,9 @@ namespace UserInterface
             ((Control)control).BackColorChanged += (EventHandler)handler;
         }
 
-        internal static object GetDefaultResource()
+        internal static object GetColorButtonImage()
         {
-            return Properties.Resources.GetBitmapResource1();
+            return Properties.Resources.GetColorButtonImage();
         }
 
         internal static void SetButtonImage(object button, object image)

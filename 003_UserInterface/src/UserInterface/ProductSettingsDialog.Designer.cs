@@ -239,7 +239,7 @@ namespace UserInterface
             SetBorderStyle(this.backgroundColorLabel, BorderStyle.FixedSingle);
             this.backgroundColorLabel.SetBounds(120, 20, 60, 24);
             AddBackColorChanged(this.backgroundColorLabel, new System.EventHandler(this.OnBackgroundColorLabelRefresh));
-            SetButtonImage(this.backgroundColorButton, GetDefaultResource());
+            SetButtonImage(this.backgroundColorButton, GetColorButtonImage());
             this.backgroundColorButton.SetBounds(190, 18, 32, 28);
             AddClick(this.backgroundColorButton, new System.EventHandler(this.OnPickColorClick));
             AddControls(this.backgroundColorGroup, this.backgroundColorLabel, this.backgroundColorButton);

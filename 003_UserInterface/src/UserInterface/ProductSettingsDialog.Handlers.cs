@@ -15,13 +15,13 @@ namespace UserInterface
         /// Copies each saved user setting into the matching active setting, one per line. A setting
         /// added to one side needs a line here as well.
         /// </summary>
-        internal static void InitializeComponent2()
+        internal static void CopyUserSettingsToCommonSettings()
         {
             SetCommonAccuracy(GetCommonSettings(), GetAccuracySetting(GetUserSettings()));
             SetCommonNormals(GetCommonSettings(), GetNormalsSetting(GetUserSettings()));
             SetCommonDontShowAtConvert(GetCommonSettings(), GetDontShowAtConvertSetting(GetUserSettings()));
             SetCommonYZFlip(GetCommonSettings(), GetYZFlipSetting(GetUserSettings()));
-            SetCommonExportSelecterEntities(GetCommonSettings(), GetExportSelecterEntities(GetUserSettings()));
+            SetCommonExportSelecterEntities(GetCommonSettings(), GetExportSelecterEntitiesSetting(GetUserSettings()));
             SetCommonSkipHiddenEntities(GetCommonSettings(), GetSkipHiddenSetting(GetUserSettings()));
             SetCommonUnit(GetCommonSettings(), GetUnitSetting(GetUserSettings()));
             SetCommonSectionBox(GetCommonSettings(), GetSectionBoxSetting(GetUserSettings()));
@@ -51,31 +51,31 @@ namespace UserInterface
         /// Maps a slider value to one of five preview images by exact value, not by range. Each
         /// branch returns so the default is set only when no list matched.
         /// </summary>
-        private void UpdatePreviewImage(int pageMarginIn)
+        private void UpdatePreviewImage(int lod)
         {
-            if ((pageMarginIn == 1) || (pageMarginIn == 2) || (pageMarginIn == 3))
+            if ((lod == 1) || (lod == 2) || (lod == 3))
             {
-                SetPictureBoxImage(previewPicture, GetResourceItemNW());
+                SetPictureBoxImage(previewPicture, GetPreviewLod1To3());
                 return;
             }
-            if ((pageMarginIn == 4) || (pageMarginIn == 5) || (pageMarginIn == 6))
+            if ((lod == 4) || (lod == 5) || (lod == 6))
             {
-                SetPictureBoxImage(previewPicture, GetResourceItemFLd());
+                SetPictureBoxImage(previewPicture, GetPreviewLod4To6());
                 return;
             }
             // 7, 8 and 9 select this image. Values 10, 11 and 12, anything above 15, and zero or
             // below all fall through to the default image at the end.
-            if ((pageMarginIn == 7) || (pageMarginIn == 8) || (pageMarginIn == 9))
+            if ((lod == 7) || (lod == 8) || (lod == 9))
             {
-                SetPictureBoxImage(previewPicture, GetResourceItemDac());
+                SetPictureBoxImage(previewPicture, GetPreviewLod7To9());
                 return;
             }
-            if ((pageMarginIn == 13) || (pageMarginIn == 14) || (pageMarginIn == 15))
+            if ((lod == 13) || (lod == 14) || (lod == 15))
             {
-                SetPictureBoxImage(previewPicture, GetResourceItemT3());
+                SetPictureBoxImage(previewPicture, GetPreviewLod13To15());
                 return;
             }
-            SetPictureBoxImage(previewPicture, GetResourceItemCjt());
+            SetPictureBoxImage(previewPicture, GetPreviewDefault());
         }
 
         private void OnAccuracyTrackBarScroll(object o, EventArgs s)
@@ -87,28 +87,28 @@ namespace UserInterface
         /// Levels below 3 are pushed back up to 3, on the slider as well as in the text. So the
         /// label never reports a level under 3, e.g. a value of 1 shows as 3.
         /// </summary>
-        private void UpdateAccuracyLabel(int sizeLevel)
+        private void UpdateAccuracyLabel(int accuracy)
         {
-            string sizeText;
-            if (sizeLevel < 3)
+            string accuracyText;
+            if (accuracy < 3)
             {
                 accuracyTrack.Value = 3;
-                sizeLevel = 3;
+                accuracy = 3;
             }
             // Level 3 takes the first wording, levels 4 to 6 the second, and 7 or more the third.
-            if (sizeLevel == 3)
+            if (accuracy == 3)
             {
-                sizeText = (string)LookupResource(2770);
+                accuracyText = (string)LookupResource(2770);
             }
-            else if (sizeLevel <= 6)
+            else if (accuracy <= 6)
             {
-                sizeText = (string)LookupResource(2736);
+                accuracyText = (string)LookupResource(2736);
             }
             else
             {
-                sizeText = (string)LookupResource(2798);
+                accuracyText = (string)LookupResource(2798);
             }
-            accuracyLabel.Text = LookupResource(2828) + sizeLevel.ToString() + LookupResource(2860) + sizeText;
+            accuracyLabel.Text = LookupResource(2828) + accuracy.ToString() + LookupResource(2860) + accuracyText;
         }
 
         /// <summary>
@@ -190,7 +190,7 @@ namespace UserInterface
             {
                 // The source file is looked for next to the assembly for one application name, and
                 // one directory higher for any other.
-                if (StringContains(GetApplicationName(CreateLicense()), LookupResource(3006)))
+                if (StringContains(GetApplicationName(GetLicense()), LookupResource(3006)))
                 {
                     sourceFile = (string)CombinePath(GetDirectoryName(GetAssemblyLocation(GetExecutingAssembly())), LookupResource(3022));
                 }
@@ -207,7 +207,7 @@ namespace UserInterface
             }
             catch
             {
-                ReportApplicationName(GetApplicationName(CreateLicense()));
+                ReportApplicationName(GetApplicationName(GetLicense()));
                 MessageBox.Show(LookupResource(3220) + sourceFile, (string)LookupResource(3362));
             }
         }

@@ -356,7 +356,7 @@ namespace UserInterface {
         /// This reads the user settings, not the common settings, even though it sits among the
         /// SetCommon* helpers.
         /// </summary>
-        internal static bool GetExportSelecterEntities( object settings ) {
+        internal static bool GetExportSelecterEntitiesSetting( object settings ) {
             return ( (Settings)settings ).exportSelecterEntities;
         }
 
@@ -436,28 +436,28 @@ namespace UserInterface {
             ( (ProductSettings.CommonSettings)settings ).IsGuidAsGroupName = value;
         }
 
-        internal static object GetResourceItemNW() {
-            return Resources.GetBitmapResource6();
+        internal static object GetPreviewLod1To3() {
+            return Resources.GetPreviewLod1To3();
         }
 
         internal static void SetPictureBoxImage( object pictureBox, object image ) {
             ( (PictureBox)pictureBox ).Image = (Image)image;
         }
 
-        internal static object GetResourceItemFLd() {
-            return Resources.GetBitmapResource3();
+        internal static object GetPreviewLod4To6() {
+            return Resources.GetPreviewLod4To6();
         }
 
-        internal static object GetResourceItemCjt() {
-            return Resources.GetBitmapResource4();
+        internal static object GetPreviewDefault() {
+            return Resources.GetPreviewDefault();
         }
 
-        internal static object GetResourceItemDac() {
-            return Resources.GetBitmapResource2();
+        internal static object GetPreviewLod7To9() {
+            return Resources.GetPreviewLod7To9();
         }
 
-        internal static object GetResourceItemT3() {
-            return Resources.GetBitmapResource5();
+        internal static object GetPreviewLod13To15() {
+            return Resources.GetPreviewLod13To15();
         }
 
         /// <summary>
@@ -540,8 +540,8 @@ namespace UserInterface {
             return ( (string)text ).IndexOf( c );
         }
 
-        internal static object CreateLicense() {
-            // This creates a license object. The host application's name is read from that object.
+        internal static object GetLicense() {
+            // This returns the license object made at start. The host application's name is read from it.
             return VWLicense.License();
         }
 

@@ -186,7 +186,7 @@ namespace UserInterface
             // Settings are persisted only after every field above has been written to the same
             // settings object.
             SaveUserSettings(GetUserSettings());
-            InitializeComponent2();
+            CopyUserSettingsToCommonSettings();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -29,39 +29,39 @@ namespace UserInterface.Properties
       }
     }
 
-    internal static Bitmap GetBitmapResource1()
+    internal static Bitmap GetColorButtonImage()
     {
-      return (Bitmap)Resources.ResourceManager.GetObject("BitmapResource1", Resources.resourceCulture);
+      return (Bitmap)Resources.ResourceManager.GetObject("ColorButtonImage", Resources.resourceCulture);
     }
 
-    internal static Bitmap GetBitmapResource2()
+    internal static Bitmap GetPreviewLod7To9()
     {
-      return (Bitmap)Resources.ResourceManager.GetObject("BitmapResource2", Resources.resourceCulture);
+      return (Bitmap)Resources.ResourceManager.GetObject("PreviewLod7To9", Resources.resourceCulture);
     }
 
-    internal static Bitmap GetBitmapResource3()
+    internal static Bitmap GetPreviewLod4To6()
     {
-      return (Bitmap)Resources.ResourceManager.GetObject("BitmapResource3", Resources.resourceCulture);
+      return (Bitmap)Resources.ResourceManager.GetObject("PreviewLod4To6", Resources.resourceCulture);
     }
 
-    internal static Bitmap GetBitmapResource4()
+    internal static Bitmap GetPreviewDefault()
     {
-      return (Bitmap)Resources.ResourceManager.GetObject("BitmapResource4", Resources.resourceCulture);
+      return (Bitmap)Resources.ResourceManager.GetObject("PreviewDefault", Resources.resourceCulture);
     }
 
-    internal static Bitmap GetBitmapResource5()
+    internal static Bitmap GetPreviewLod13To15()
     {
-      return (Bitmap)Resources.ResourceManager.GetObject("BitmapResource5", Resources.resourceCulture);
+      return (Bitmap)Resources.ResourceManager.GetObject("PreviewLod13To15", Resources.resourceCulture);
     }
 
-    internal static Bitmap GetBitmapResource6()
+    internal static Bitmap GetPreviewLod1To3()
     {
-      return (Bitmap)Resources.ResourceManager.GetObject("BitmapResource6", Resources.resourceCulture);
+      return (Bitmap)Resources.ResourceManager.GetObject("PreviewLod1To3", Resources.resourceCulture);
     }
 
-    internal static Bitmap GetBitmapResource7()
+    internal static Bitmap GetNoticePicture()
     {
-      return (Bitmap)Resources.ResourceManager.GetObject("BitmapResource7", Resources.resourceCulture);
+      return (Bitmap)Resources.ResourceManager.GetObject("NoticePicture", Resources.resourceCulture);
     }
   }
 }
