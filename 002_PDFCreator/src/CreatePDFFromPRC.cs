@@ -11,12 +11,10 @@ using PdfSharp.Pdf;
 using PdfSharp.Drawing;
 using VMModelContainer;
 using System.Runtime.CompilerServices;
-using PdfSharp.Pdf.Advanced;
 using VWChecker;
 using ProductSettings;
 using PDF_Creator.Properties;
 using System.Globalization;
-using Microsoft.Win32;
 using cqbk1w2lmcW8OxpQTq;
 
 namespace PDF_Creator
@@ -39,72 +37,70 @@ namespace PDF_Creator
                 // camera distances are written the same way whatever the user's locale is.
                 CultureInfo invariantCulture = (CultureInfo)CultureInfo.InvariantCulture.Clone();
                 invariantCulture.NumberFormat.NumberDecimalSeparator = ".";
-                String lightEmmittanceBritconsumption = "210000";
+                String lighting = "210000";
                 string pdfLightType = ProductSettings.CommonSettings.getSettings.PdfLightType;
-                string key;
                 // A light type not listed here keeps the default "210000", which is the same value
                 // as "Mix Light".
-                switch (key = pdfLightType)
+                switch (pdfLightType)
                 {
                     case "Bright Light":
-                        lightEmmittanceBritconsumption = "170000";
+                        lighting = "170000";
                         break;
                     case "Bright Flash Light":
-                        lightEmmittanceBritconsumption = "150000";
+                        lighting = "150000";
                         break;
                     case "Sun Light":
-                        lightEmmittanceBritconsumption = "110000";
+                        lighting = "110000";
                         break;
                     case "Mix Light":
-                        lightEmmittanceBritconsumption = "210000";
+                        lighting = "210000";
                         break;
                     case "Mix Dark Light":
-                        lightEmmittanceBritconsumption = "238000";
+                        lighting = "238000";
                         break;
                     case "Dark Light":
-                        lightEmmittanceBritconsumption = "260000";
+                        lighting = "260000";
                         break;
                     case "Dark Flash Light":
-                        lightEmmittanceBritconsumption = "280000";
+                        lighting = "280000";
                         break;
                     case "Flash Light":
-                        lightEmmittanceBritconsumption = "330000";
+                        lighting = "330000";
                         break;
                     case "Pure Black":
-                        lightEmmittanceBritconsumption = "360000";
+                        lighting = "360000";
                         break;
                 }
                 // When the setting equals this looked-up value, the setting text itself is passed
                 // on instead of a numeric code.
                 if (pdfLightType == StringLookup.M1tJc6U8B(288))
                 {
-                    lightEmmittanceBritconsumption = pdfLightType;
+                    lighting = pdfLightType;
                 }
-                string lightEmmittanceConsumption = "330000";
-                string renderMode = ProductSettings.CommonSettings.getSettings.PdfRenderType;
-                string key2;
+                string renderMode = "330000";
+                string pdfRenderType = ProductSettings.CommonSettings.getSettings.PdfRenderType;
                 // An unlisted render mode keeps "330000", which is the same as "Solid". Some modes
                 // pass a numeric code and others pass their own name, so both forms reach
                 // Pdf3DCamera.
-                switch (key2 = renderMode)
+                switch (pdfRenderType)
                 {
                     case "Solid":
-                        lightEmmittanceConsumption = "330000";
+                        renderMode = "330000";
                         break;
                     case "Wireframe":
-                        lightEmmittanceConsumption = "Wireframe";
+                        renderMode = "Wireframe";
                         break;
                     case "SolidWireframe":
-                        lightEmmittanceConsumption = "230000";
+                        renderMode = "230000";
                         break;
                     case "Transparent":
-                        lightEmmittanceConsumption = "Transparent";
+                        renderMode = "Transparent";
                         break;
                     case "TransparentBoundingBox":
-                        lightEmmittanceConsumption = "TransparentBoundingBox";
+                        renderMode = "TransparentBoundingBox";
                         break;
                     case "TransparentWireframe":
-                        lightEmmittanceConsumption = "250000";
+                        renderMode = "250000";
                         break;
                 }
                 Color bgColor = ProductSettings.CommonSettings.getSettings.PdfBgColor;
@@ -135,10 +131,9 @@ namespace PDF_Creator
                 {
                     // Cameras without a transformation are skipped. If every camera is skipped,
                     // the 3D content gets no views.
-                    bool flag3 = thisCamera.TransformationForPdf != null;
-                    if (flag3)
+                    if (thisCamera.TransformationForPdf != null)
                     {
-                        pdf3DContent.Add(new Pdf3DCamera(thisCamera.TransformationForPdf, thisCamera.Distance.ToString(invariantCulture), true, thisCamera.FieldOfView, thisCamera.ViewName, lightEmmittanceBritconsumption, lightEmmittanceConsumption, bgColor));
+                        pdf3DContent.Add(new Pdf3DCamera(thisCamera.TransformationForPdf, thisCamera.Distance.ToString(invariantCulture), true, thisCamera.FieldOfView, thisCamera.ViewName, lighting, renderMode, bgColor));
                     }
                 }
                 bool flag4 = VWLicense.License().LicenseType == VWLicense.licenseType.Starter;
@@ -147,8 +142,7 @@ namespace PDF_Creator
                     XFont font = new XFont("Arial", 10.0, XFontStyleEx.BoldItalic);
                     // The footer text starts at x 101, just right of the 100-point-wide logo.
                     xGraphics.DrawString("Get unresticted version for more features", font, XBrushes.Black, new XRect(101.0, pdfPage.Height - 30.0, pdfPage.Width, 30.0), XStringFormats.CenterLeft);
-                    bool flag5 = pdfDocument.Info.Subject == "RvtPDF Talvonor Building Price Control App for Revit";
-                    if (flag5)
+                    if (pdfDocument.Info.Subject == "RvtPDF Talvonor Building Price Control App for Revit")
                     {
                         xGraphics.DrawString("     Get Unrestricted Version", font, XBrushes.Blue, new XRect(352.0, pdfPage.Height - 30.0, pdfPage.Width, 30.0), XStringFormats.CenterLeft);
                         // This PdfRectangle is built straight from the XRect without
@@ -177,8 +171,7 @@ namespace PDF_Creator
                     pdfPage.AddWebLink(pdfRectangle2, "https://voilawebapp.example/apps/");
                 }
                 // 2D pages are added only when the setting is on and a folder is given.
-                bool flag6 = ProductSettings.CommonSettings.getSettings.Include2dViews && !string.IsNullOrEmpty(viewImagePaths);
-                if (flag6)
+                if (ProductSettings.CommonSettings.getSettings.Include2dViews && !string.IsNullOrEmpty(viewImagePaths))
                 {
                     create2DpdfDoc(viewImagePaths, ref pdfDocument);
                 }
@@ -218,8 +211,8 @@ namespace PDF_Creator
                     using XImage img = XImage.FromFile(sPic);
                     PdfPage pdfPage = document.AddPage();
                     XGraphics xGfx = XGraphics.FromPdfPage(pdfPage);
-                    double imgWidth = 1.0 * img.PointWidth;
-                    double imgHeight = 1.0 * img.PointHeight;
+                    double imgWidth = img.PointWidth;
+                    double imgHeight = img.PointHeight;
                     // For example, a 1000x500-point image gives a 20-point side margin, a 50-point
                     // caption band and a 1020x550 page.
                     double sideMargin = imgWidth / 50.0;
@@ -233,7 +226,7 @@ namespace PDF_Creator
                     XFont titleFont = new XFont("Arial", titleHeight * 0.5, XFontStyleEx.BoldItalic);
                     // The caption is the file name without its extension. Its box starts at y
                     // 512.5 in the example, inside the band below the image.
-                    xGfx.DrawString(Path.GetFileNameWithoutExtension(Path.GetFileName(sPic)), titleFont, XBrushes.Black, new XRect(sideMargin / 2.0, pdfPage.Height.Point - titleHeight + titleHeight * 0.25, pdfPage.Width.Point - sideMargin, titleHeight), XStringFormats.CenterLeft);
+                    xGfx.DrawString(Path.GetFileNameWithoutExtension(sPic), titleFont, XBrushes.Black, new XRect(sideMargin / 2.0, pdfPage.Height.Point - titleHeight + titleHeight * 0.25, pdfPage.Width.Point - sideMargin, titleHeight), XStringFormats.CenterLeft);
                 }
                 catch
                 {
