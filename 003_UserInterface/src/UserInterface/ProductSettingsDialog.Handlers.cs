@@ -146,7 +146,7 @@ namespace UserInterface
 
         private void OnInclude2dViewsCheckChanged(object sender, EventArgs e)
         {
-            if (include2dViewsCheck.Checked == true)
+            if (include2dViewsCheck.Checked)
             {
                 viewQualityCombo.Enabled = true;
                 viewQualityLabel.Enabled = true;

@@ -21,11 +21,11 @@ namespace VMCommonUtils
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        static bool equals(object a, object b)
+        static bool equals(float3 a, float3 b)
         {
-            if (((float3)a).x == ((float3)b).x)
-                if (((float3)a).y == ((float3)b).y)
-                    if (((float3)a).z == ((float3)b).z)
+            if (a.x == b.x)
+                if (a.y == b.y)
+                    if (a.z == b.z)
                         return true;
             return false;
         }

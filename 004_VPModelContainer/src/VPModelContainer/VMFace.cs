@@ -1,8 +1,5 @@
 using System.Collections.Generic;
-using Media3D = System.Windows.Media.Media3D;
 using System.Windows.Media.Media3D;
-
-using VPModelContainer;
 
 using VMCommonUtils;
 
@@ -14,9 +11,9 @@ namespace VPModelContainer
     /// </summary>
     public class VMFace : VMPartBase
     {
-        public System.Collections.Generic.List<Media3D.Point3D> vertices;
+        public List<Point3D> vertices;
         public List<VMUVPoint> uvList;
-        public System.Collections.Generic.List<int> indices;
+        public List<int> indices;
         public List<int> normalIndices;
         public List<Point3D> normals;
 
