@@ -138,8 +138,8 @@ namespace VPModelContainer
 		{
 			// The result is a new part holding exactly one face; the source part's faces are read
 			// but not modified.
-			VMPart   R = new VMPart( iPart.partName );
-			VMFace   rr = new VMFace();
+			VMPart mergedPart = new VMPart( iPart.partName );
+			VMFace mergedFace = new VMFace();
 			int offset = 0;
 
 
@@ -155,13 +155,13 @@ namespace VPModelContainer
 					v3d.X = (double)(float)v3d.X;
 					v3d.Y = (double)(float)v3d.Y;
 					v3d.Z = (double)(float)v3d.Z;
-					rr.vertices.Add( v3d );
+					mergedFace.vertices.Add( v3d );
                 }
 				for ( int j = 0; j < iFace.indices.Count; j++ )
                 {
 					// Indices are shifted by the vertices already copied: if face A has 4
 					// vertices, face B's index 0 becomes 4.
-					rr.indices.Add( iFace.indices[j] + offset );
+					mergedFace.indices.Add( iFace.indices[j] + offset );
                 }
 				// Taken after the indices, so each face's offset counts only the vertices of
 				// earlier faces.
@@ -172,13 +172,13 @@ namespace VPModelContainer
 			// 元のパーツから面の第一要素目のマテリアルを所持させる
 			// A part without faces gives one empty face without a material.
 			if ( iPart.faceList.Count > 0 )
-				rr.faceMaterial = iPart.faceList[0].faceMaterial;
+				mergedFace.faceMaterial = iPart.faceList[0].faceMaterial;
 			// The property dictionary is shared by reference with the source part.
-			R.PropertyList = iPart.PropertyList;
+			mergedPart.PropertyList = iPart.PropertyList;
 
-			R.faceList.Add( rr );
+			mergedPart.faceList.Add( mergedFace );
 
-			return R;
+			return mergedPart;
 		}
 
 
